@@ -155,7 +155,7 @@ public partial class RMScript : RandomMap {
 		}
 		
 		//Common code for all these formations
-		placeStartingGroupings();
+		PlaceStartingUnits();
 		createStartingResourceConstraints(7.0f, 14.0f); 
 	}
 	
@@ -164,7 +164,7 @@ public partial class RMScript : RandomMap {
 		GetRandomTerrain(true, null);
 		
 		//Set map elevation parameters
-		RMScript.SetMapElevationParameters(eElevationBumpy, 0.01f, 7, 0.5f, 8.0f);
+		RMScript.SetMapElevationParameters(ElevationType.ELEVATION_BUMPS, 0.01f, 7, 0.5f, 8.0f);
 		
 		//Intialise the map to grass
 		RMScript.InitializeAsLandWithMix(baseMix, 5, 0);

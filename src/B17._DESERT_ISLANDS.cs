@@ -35,7 +35,7 @@ public partial class RMScript : RandomMap {
 		GetRandomTerrain(false, terrains);
 
 		//Set map elevation parameters
-		RMScript.SetMapElevationParameters(eElevationBumpy, 0.01f, 7, 0.5f, 8.0f);
+		RMScript.SetMapElevationParameters(ElevationType.ELEVATION_BUMPS, 0.01f, 7, 0.5f, 8.0f);
 
 		//Intialise the map to grass
 		RMScript.InitializeAsLandWithMix(baseMix, 5, 0);

@@ -321,7 +321,7 @@ public partial class RMScript : RandomMap {
             RandomMap.SetPlacementTeam(1);
             RandomMap.PlacePlayersLine(0.7f, 0.15f, 0.3f, 0.15f, 0.1f, 0.1f);
         }
-        placeStartingGroupings();
+        PlaceStartingUnits();
         createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);
         placeStartingResources(settingMapResources);
         RandomMap.SetStatusText("", 0.4f);
@@ -511,7 +511,7 @@ public partial class RMScript : RandomMap {
         RandomMap.PlacePlayersLine(0.1f, 0.15f, 0.1f, 0.85f, 0f, 0f);
         RandomMap.SetPlacementTeam(1);
         RandomMap.PlacePlayersLine(0.9f, 0.85f, 0.9f, 0.15f, 0f, 0f);
-        placeStartingGroupings();
+        PlaceStartingUnits();
         createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);
     }
 

@@ -6,7 +6,6 @@ using Vector = RMScript.Vector<float>;
 using InfluenceSegment = RMScript.InfluenceSegment;
 using PlayerFormations = RMScript.ePlayerFormations;
 using MapMineSizes = RMScript.mapMineSizes;
-using MapLoaderUnit = RMScript.mapLoaderUnit;
 using MapLoaderMapTypes = RMScript.mapLoaderMapTypes;
 using MapLoaderGameModeTypes = RMScript.mapLoaderGameModeTypes;
 using QuadrantPlacement = RMScript.QuadrantPlacement;
@@ -183,32 +182,32 @@ public partial class RMScript : RandomMap
         SetStatusText("", 0.7f);
 
         // Gold and Stone mines
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapLoaderUnit.eGoldPerPlayer)), new QuadrantPlacement(
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.ePrimaryGoldMine)), new QuadrantPlacement(
         (float xDir, float zDir, int index, int count) => { createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0f, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), MapMineSizes.eMaxMine); }));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapLoaderUnit.eStonePerPlayer)), new QuadrantPlacement(
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.ePrimaryStoneMine)), new QuadrantPlacement(
         (float xDir, float zDir, int index, int count) => { createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0f, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), MapMineSizes.eMaxMine); }));
 
         SetStatusText("", 0.8f);
 
         // Huntables
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapLoaderUnit.eHuntablesPerPlayer)), new QuadrantPlacement(
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.eHuntable)), new QuadrantPlacement(
         (float xDir, float zDir, int index, int count) => { createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir)); }));
 
         // Other huntables
         createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.ePredatorsPerPlayer)), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.ePredator)), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
         
         createDangerousOrHerdables(dangerousHerdableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eDangerousAndHerdablesPerPlayer)), 0.0f, 0.5f, 0.5f,0.5f);
+            (int)(mapResourceTypes.eDangerousHuntable)), 0.0f, 0.5f, 0.5f,0.5f);
         createStragglerTrees(strayTreeConstraint, "straggler tree",
-            mapResourcesTable[settingMapResources, (int)(mapLoaderUnit.eNativeStrayTrees)], 0.0f);
+            mapResourcesTable[settingMapResources, (int)(mapResourceTypes.eStragglerTree)], 0.0f);
         createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eBerryBushesPerPlayer)), 6, 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.eBerryTree)), 6, 0.0f, 0.5f, 0.5f, 0.5f);
 
         // Water creatures
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapLoaderUnit.eShoreLineFishPerPlayer)), new QuadrantPlacement(
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.eShoreFish)), new QuadrantPlacement(
         (float xDir, float zDir, int index, int count) => { createShoreFish(shoreFishConstraints, $"shore fish {index}", count, 0f, 0.25f, 0.5f + (xDir * 0.25f), 0.5f + (zDir * 0.25f)); }));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapLoaderUnit.eOpenWaterFishPerPlayer)), new QuadrantPlacement(
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.eFish)), new QuadrantPlacement(
         (float xDir, float zDir, int index, int count) => { createWaterFish(waterFishConstraints, $"water fish {index}", count, 0f, 0.25f, 0.5f + (xDir * 0.25f), 0.5f + (zDir * 0.25f)); }));
 
         // Done

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using randomMaps;
 
 public partial class RMScript : RandomMap {
 //==============================================================================

@@ -251,7 +251,7 @@ public partial class RMScript : RandomMap
         // Map Resource Logic
         // Gold Mines
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,
-            settingMapResources, (int)PlayerTechId.Gold),
+            settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index),
@@ -262,7 +262,7 @@ public partial class RMScript : RandomMap
         // Stone Mines
         PlaceResourceInQuadrants(
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int)PlayerTechId.Stone),
+                settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index),
@@ -289,7 +289,7 @@ public partial class RMScript : RandomMap
         }
 
         PlaceResourceInQuadrants(
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)PlayerTechId.Deer),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count,
@@ -299,21 +299,21 @@ public partial class RMScript : RandomMap
 
         // Predators
         createPredators(predatorConstraints, "predator",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)PlayerTechId.Predator),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
             1, suggestedPredatorNum);
         createDangerousOrHerdables(dangerousConstraints, "dangerous",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)PlayerTechId.Dangerous));
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable));
 
         SetStatusText("", 0.9f);
 
         // Berry Trees
         createStragglerTrees(stragglerTreeConstraints, "straggler tree",
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int)PlayerTechId.StragglerTree));
+                settingMapResources, (int)mapResourceTypes.eStragglerTree));
 
         PlaceResourceInQuadrants(
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int) PlayerTechId.BerryTree),
+                settingMapResources, (int) mapResourceTypes.eBerryTree),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createBerryTrees(berryTreeConstraints, string.Format("Berry Quad: {0}", index),
@@ -325,7 +325,7 @@ public partial class RMScript : RandomMap
         // Fish
         PlaceResourceInQuadrants(
             GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-                (int)PlayerTechId.ShoreFish),
+                (int)mapResourceTypes.eShoreFish),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createShoreFish(shoreFishConstraints, "shore fish " + index, count,
@@ -335,7 +335,7 @@ public partial class RMScript : RandomMap
 
         PlaceResourceInQuadrants(
             GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-                (int)PlayerTechId.WaterFish),
+                (int)mapResourceTypes.eFish),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createWaterFish(waterFishConstraints, "water fish " + index, count,
@@ -552,7 +552,7 @@ public partial class RMScript : RandomMap
         // Mine logic
         // Gold mines.
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,
-            settingMapResources, (int)PlayerTechId.Gold),
+            settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index),
@@ -564,7 +564,7 @@ public partial class RMScript : RandomMap
 
         PlaceResourceInQuadrants(
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int)PlayerTechId.Stone),
+                settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index),
@@ -576,7 +576,7 @@ public partial class RMScript : RandomMap
 
         // Huntables
         PlaceResourceInQuadrants(
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int) PlayerTechId.Deer),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int) mapResourceTypes.eHuntable),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count,
@@ -587,7 +587,7 @@ public partial class RMScript : RandomMap
         // Predators.
         createPredators(predatorConstraints, "predator",
             GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-                (int) PlayerTechId.Predator), 1,
+                (int) mapResourceTypes.ePredator), 1,
             suggestedPredatorNum);
 
         // Slightly more relaxed predator placement in the middle.
@@ -595,22 +595,22 @@ public partial class RMScript : RandomMap
             AreaTilesToFraction(3000 + 300*settingMapSize) * 2);
         createDangerousOrHerdables(dangerousConstraints, "dangerous",
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int) PlayerTechId.Dangerous));
+                settingMapResources, (int) mapResourceTypes.eDangerousHuntable));
 
         SetStatusText("", 0.9f);
 
         // Berries
         createStragglerTrees(shortStragglerTreeConstraints, "straggler tree",
             GetResourcePerPlayerFromTable(mapResourcesTable,
-                settingMapResources, (int) PlayerTechId.StragglerTree));
+                settingMapResources, (int) mapResourceTypes.eStragglerTree));
 
         createStragglerTrees(shortStragglerTreeConstraints, "middle straggler tree",
-            mapResourcesTable[settingMapResources, (int) PlayerTechId.StragglerTree], 0.0f,
+            mapResourcesTable[settingMapResources, (int) mapResourceTypes.eStragglerTree], 0.0f,
             0.125f, 0.5f, 0.5f);
 
         createBerryTrees(berryTreeConstraints, "BerryBush",
             GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-                (int) PlayerTechId.BerryTree),
+                (int) mapResourceTypes.eBerryTree),
             5);
 
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);

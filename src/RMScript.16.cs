@@ -141,7 +141,7 @@ public partial class RMScript : RandomMap
             0.0f, 0.75f, false, baseMix, 0.5f, 1.0f, false,
             null, buildTerrainSettings.eBuildIndividual);
         // Create Cliffs around lake
-        if (gameMode == mapLoaderGameModeTypes.eTreasureIslandDefault)
+        if (gameMode == mapLoaderGameModeTypes.eSkirmishHall)
         {
             createCliffs(null, "CliffWater", 1,
             0.075f, 0.075f, cliffType, 3,

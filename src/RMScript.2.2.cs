@@ -5,7 +5,6 @@ using Vector = RMScript.Vector<float>;
 using InfluenceSegment = RMScript.InfluenceSegment;
 using PlayerFormations = RMScript.ePlayerFormations;
 using MapMineSizes = RMScript.mapMineSizes;
-using MapLoaderUnit = RMScript.mapLoaderUnit;
 using MapLoaderMapTypes = RMScript.mapLoaderMapTypes;
 using QuadrantPlacement = RMScript.QuadrantPlacement;
 
@@ -119,7 +118,7 @@ public partial class RMScript : RandomMap
                 continue;
             }
 
-            placeNavalScenarioTreesOnIslands(cp, totalPlayers, mapResourcesTable[settingMapResources, (int)(mapLoaderUnit.eGoldPerPlayer)]);
+            placeNavalScenarioTreesOnIslands(cp, totalPlayers, mapResourcesTable[settingMapResources, (int)(mapResourceTypes.ePrimaryGoldMine)]);
             totalPlayers++;
         }
 
@@ -130,24 +129,24 @@ public partial class RMScript : RandomMap
             3 + settingMapSize, AreaTilesToFraction(1000), AreaTilesToFraction(1600));
 
         createSkirmishHuntables(huntableConstraints, "huntables", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eHuntablesPerPlayer)), suggestedHuntableNum, suggestedHuntableNum + 2, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.eHuntable)), suggestedHuntableNum, suggestedHuntableNum + 2, 0.5f, 0.5f, 0.5f);
         createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.ePredatorsPerPlayer)), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.ePredator)), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
         createDangerousOrHerdables(dangerousHerdableConstraints, "dangerous",
             GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eDangerousAndHerdablesPerPlayer)), 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.eDangerousHuntable)), 0.0f, 0.5f, 0.5f, 0.5f);
 
         SetStatusText("", 0.8f);
 
         createStragglerTrees(strayTreeConstraint, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eNativeStrayTrees)), 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.eStragglerTree)), 0.0f, 0.5f, 0.5f, 0.5f);
         createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eBerryBushesPerPlayer)), 4, 0.0f, 0.5f, 0.5f, 0.5f);
+            (int)(mapResourceTypes.eBerryTree)), 4, 0.0f, 0.5f, 0.5f, 0.5f);
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eShoreLineFishPerPlayer)), new QuadrantPlacement(
+            (int)(mapResourceTypes.eShoreFish)), new QuadrantPlacement(
             (float xDir, float zDir, int index, int count) => { createShoreFish(shoreFishConstraints, $"shore fish {index}", count, 0f, 0.25f, 0.5f + (xDir * 0.25f), 0.5f + (zDir * 0.25f)); }));
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            (int)(mapLoaderUnit.eOpenWaterFishPerPlayer)), new QuadrantPlacement(
+            (int)(mapResourceTypes.eFish)), new QuadrantPlacement(
             (float xDir, float zDir, int index, int count) => { createWaterFish(waterFishConstraints, $"water fish {index}", count, 0f, 0.25f, 0.5f + (xDir * 0.25f), 0.5f + (zDir * 0.25f)); }));
 
 

@@ -535,7 +535,7 @@ public partial class RMScript : RandomMap
 		}
 
 
-		placeStartingGroupings();
+		PlaceStartingUnits();
 
 		createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);
 

@@ -52,7 +52,7 @@ public partial class RMScript : RandomMap
 			PlacePlayersCircular(0.38f, 0.38f, 0.0f);
 		}
 		
-		placeStartingGroupings();
+		PlaceStartingUnits();
 		
 		createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
 	}
@@ -613,7 +613,7 @@ public partial class RMScript : RandomMap
 		SetTeamSpacingModifier(0.8f);
 		PlacePlayersCircular(0.38f, 0.38f, 0.0f);
 
-		placeStartingGroupings();
+		PlaceStartingUnits();
 		
 		createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
 	}

@@ -757,7 +757,7 @@ public partial class RMScript : RandomMap
                                  0.0f);
         }
 
-        placeStartingGroupings();
+        PlaceStartingUnits();
         createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
     }
 

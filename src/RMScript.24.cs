@@ -489,7 +489,7 @@ public partial class RMScript : RandomMap {
         RandomMap.SetTeamSpacingModifier(0.8f);
         RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);
 
-        placeStartingGroupings();
+        PlaceStartingUnits();
 
         createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);
     }

@@ -33,7 +33,7 @@ public partial class RMScript : RandomMap
         RandomMap.SetPlacementTeam(1);
         RandomMap.PlacePlayersLine(0.9f, 0.85f, 0.9f, 0.15f, 0.0f, 0.0f);
 
-        this.placeStartingGroupings();
+        this.PlaceStartingUnits();
 
         this.createStartingResourceConstraints(7, RMScript.cStartingResourcesGoldVsStone);
     }

@@ -32,7 +32,7 @@ public partial class RMScript : RandomMap
   {
     RandomMap.SetTeamSpacingModifier(0.88f);                                    // a little closer than usual
     RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);                         // form circle in middle with players a little close together
-    this.placeStartingGroupings();                                              // place starting trees, stones, etc
+    this.PlaceStartingUnits();                                              // place starting trees, stones, etc
     this.createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);  // wood constrained to 7 average distance, gold/stone lopsidedness to 14
   }
 

@@ -2,7 +2,6 @@ using Vector = RMScript.Vector<float>;
 using InfluenceSegment = RMScript.InfluenceSegment;
 using PlayerFormations = RMScript.ePlayerFormations;
 using MapMineSizes = RMScript.mapMineSizes;
-using MapLoaderUnit = RMScript.mapLoaderUnit;
 using MapLoaderMapTypes = RMScript.mapLoaderMapTypes;
 using QuadrantPlacement = RMScript.QuadrantPlacement;
 

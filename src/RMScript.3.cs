@@ -213,7 +213,7 @@ public partial class RMScript:RandomMap
     RandomMap.AddCliffReplacement("Northern Snow", strCliffType);
   }
 
-  void GetRandomTerrain(bool bFullRandom, List<string> regionList)
+  void GetRandomTerrain(bool bFullRandom, List<string> regionList = null)
   {
     if (!isTerrainPickerInitalized)
     {
@@ -458,7 +458,7 @@ public partial class RMScript:RandomMap
     }
   }
 
-  public void GenerateNuggets(string strMapSize, Class cPlayer, Class cQuest, Class cCliff, bool bIsPvP)
+  public void GenerateNuggets(string strMapSize, Class cPlayer, Class cQuest, Class cCliff, bool bIsPvP = true)
   {
     Core_GenerateNuggets(strMapSize, cPlayer, cQuest, cCliff, bIsPvP, false);
   }
@@ -724,7 +724,7 @@ public partial class RMScript:RandomMap
     string strQuestVarName, 
     string strQuestObjectiveName, 
     int nQuestID,
-    List<GlobalChallengeQuest> challengeQuestList)
+    List<GlobalChallengeQuest> challengeQuestList = null)
   {
     int victoryTriggerIndex = RandomMap.CreateTrigger("UtilsVC_TOWNCENTERVICTORYTRIGGER_" + m_CurrentVCTriggerIndex);
     for (int nPlayerIdx = 1; nPlayerIdx < cNumberPlayers; nPlayerIdx++)
@@ -838,7 +838,7 @@ public partial class RMScript:RandomMap
     string strQuestVarName, 
     string strQuestObjectiveName, 
     int nQuestID,
-    List<GlobalChallengeQuest> challengeQuestList)
+    List<GlobalChallengeQuest> challengeQuestList = null)
   {
     int victoryTriggerIndex = RandomMap.CreateTrigger("UtilsVC_KILLALLVICTORYTRIGGER_" + m_CurrentVCTriggerIndex);
     for (int nPlayerIdx = 1; nPlayerIdx < cNumberPlayers; nPlayerIdx++)

@@ -43,7 +43,7 @@ public partial class RMScript : RandomMap
             placeMapPlayersStaggered(0.5f, 0.5f, 0.000f, 0.245f, 0.4f, 0.175f, 0.000f, true, defaultStaggeredOrder, defaultStaggeredOrder, true);
         }
 
-        placeStartingGroupings();
+        PlaceStartingUnits();
         createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
     }
     #endregion
@@ -740,7 +740,7 @@ public partial class RMScript : RandomMap
                 1f - XMetersToFraction(5),
                 0f + offsetBottom, 0f, 0f);
         }
-        placeStartingGroupings();
+        PlaceStartingUnits();
         createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
     }
     #endregion

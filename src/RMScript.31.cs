@@ -96,7 +96,7 @@ public partial class RMScript : RandomMap { // Do not remove this line
 		this.createAcropolisSpawn(0, "team 1 cliff", cliffBaseSize + GetNumberPlayersOnTeam(0) * cliffSizePerPlayer, 0.95f, 6.0f, 0f, cCliffVsCliffDist, rampOrient);
 		this.createAcropolisSpawn(1, "team 2 cliff", cliffBaseSize + GetNumberPlayersOnTeam(1) * cliffSizePerPlayer, 0.95f, 6.0f, 0f, cCliffVsCliffDist, rampOrient);
 
-		placeStartingGroupings();
+		PlaceStartingUnits();
 		placeStartingResources(settingMapResources);
 
 		/*

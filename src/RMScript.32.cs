@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using RandomMap;
 
-public partial class RMScript : RandomMap.RandomMap
+public partial class RMScript : RandomMap
 {
   private void createBanditHideoutMapShort(RMScript.mapLoaderMapTypes settingMapType, int[,] mapResourcesTable, int settingStartingResources, int settingMapResources, int settingFormation, int settingMapSize, RMScript.mapLoaderGameModeTypes gameMode)
   {
@@ -14,8 +13,8 @@ public partial class RMScript : RandomMap.RandomMap
     Constraint d1 = (Constraint) new TypeDistanceConstraint("gold v stone", "MineGold", 8f);
     Constraint d2 = (Constraint) new ClassDistanceConstraint("deer avoid player", this.mClassPlayer, 30f);
     Constraint d3 = (Constraint) new TypeDistanceConstraint("near player deer v deer", this.huntableType, 30f);
-    float edgeX = RandomMap.RandomMap.XMetersToFraction(15f);
-    float edgeZ = RandomMap.RandomMap.ZMetersToFraction(15f);
+    float edgeX = RandomMap.XMetersToFraction(15f);
+    float edgeZ = RandomMap.ZMetersToFraction(15f);
     Constraint smallMapCenterSplitConstraint = (Constraint) new BoxConstraint("avoid edge", 0.0f + edgeX, 0.0f + edgeZ, 1f - edgeX, 1f - edgeZ);
     List<Constraint> constraintList1 = new List<Constraint>();
     constraintList1.Add(this.mDeerVsDeer);
@@ -28,18 +27,18 @@ public partial class RMScript : RandomMap.RandomMap
     List<Constraint> constraintList3 = new List<Constraint>() { this.mAvoidAll, this.mAvoidWater, this.mDangerousVsDangerous, this.mFarPlayerConstraint};
     List<Constraint> constraintList4 = new List<Constraint>() { this.mAvoidAll, this.mAvoidWater, this.mMediumPlayerConstraint };
     List<Constraint> constraintList5 = new List<Constraint>() { this.mAvoidAll, d3, d2, this.mAvoidWater, this.mDeerVsTree };
-    RandomMap.RandomMap.SetStatusText("", 0.3f);
+    RandomMap.SetStatusText("", 0.3f);
     this.createStartingResourceConstraints(7f, 14f);
-    this.placeMapPlayersStaggered(0.5f, 0.5f, 0.225f + RandomMap.RandomMap.XTilesToFraction(settingMapSize * 5), 0.0f, 0.45f, 0.175f, 0.075f, true, defaultStaggeredOrder, defaultStaggeredOrder, true);
-    this.placeStartingGroupings();
+    this.placeMapPlayersStaggered(0.5f, 0.5f, 0.225f + RandomMap.XTilesToFraction(settingMapSize * 5), 0.0f, 0.45f, 0.175f, 0.075f, true, defaultStaggeredOrder, defaultStaggeredOrder, true);
+    this.PlaceStartingUnits();
     this.placeStartingResources(settingMapResources);
     if (this.cNumberNonSpectatorPlayers > 2)
       this.createPlayerForests(settingMapResources, (List<Constraint>) null);
     for (int index = 1; index <= this.cNumberNonSpectatorPlayers; ++index)
     {
       Area area = new Area("player areas" + (object) index);
-      area.SetSize(RandomMap.RandomMap.AreaTilesToFraction(1200), RandomMap.RandomMap.AreaTilesToFraction(1200));
-      area.SetLocation(RandomMap.RandomMap.PlayerLocXFraction(index), RandomMap.RandomMap.PlayerLocZFraction(index));
+      area.SetSize(RandomMap.AreaTilesToFraction(1200), RandomMap.AreaTilesToFraction(1200));
+      area.SetLocation(RandomMap.PlayerLocXFraction(index), RandomMap.PlayerLocZFraction(index));
       area.SetCoherence(1f);
       area.AddToClass(playersClass);
       area.Build();
@@ -60,7 +59,7 @@ public partial class RMScript : RandomMap.RandomMap
     area2.AddConstraint((Constraint) distanceConstraint1);
     area2.AddConstraint((Constraint) distanceConstraint2);
     area2.AddToClass(splitClass);
-    RandomMap.RandomMap.BuildAllAreas();
+    RandomMap.BuildAllAreas();
     Area area3 = new Area("LeftCamp1");
     area3.SetWarnFailure(false);
     area3.SetSize(0.02f, 0.02f);
@@ -101,8 +100,8 @@ public partial class RMScript : RandomMap.RandomMap
     for (int index1 = 1; index1 <= this.cNumberNonSpectatorPlayers; ++index1)
     {
       Area area5 = new Area("player forest area" + index1.ToString());
-      area5.SetSize(RandomMap.RandomMap.AreaTilesToFraction(850), RandomMap.RandomMap.AreaTilesToFraction(850));
-      area5.SetLocation(RandomMap.RandomMap.PlayerLocXFraction(index1), RandomMap.RandomMap.PlayerLocZFraction(index1));
+      area5.SetSize(RandomMap.AreaTilesToFraction(850), RandomMap.AreaTilesToFraction(850));
+      area5.SetLocation(RandomMap.PlayerLocXFraction(index1), RandomMap.PlayerLocZFraction(index1));
       area5.SetCoherence(0.8f);
       area5.Build();
       AreaMaxDistanceConstraint distanceConstraint = new AreaMaxDistanceConstraint("player forest near area" + index1.ToString(), area5, 18f);
@@ -110,7 +109,7 @@ public partial class RMScript : RandomMap.RandomMap
       for (int index2 = 1; index2 <= 2; ++index2)
       {
         Area area6 = new Area("player forest" + index1.ToString() + index2.ToString());
-        area6.SetSize(RandomMap.RandomMap.AreaTilesToFraction(160), RandomMap.RandomMap.AreaTilesToFraction(160));
+        area6.SetSize(RandomMap.AreaTilesToFraction(160), RandomMap.AreaTilesToFraction(160));
         area6.SetCoherence(0.75f);
         area6.SetForestType(this.forestType);
         area6.SetForestDensity(1f);
@@ -134,7 +133,7 @@ public partial class RMScript : RandomMap.RandomMap
     for (int index = 0; index < this.cNumberNonSpectatorPlayers * 3 + 6; ++index)
     {
       Area area5 = new Area("team 1 trees" + (object) index);
-      area5.SetSize(RandomMap.RandomMap.AreaTilesToFraction(160), RandomMap.RandomMap.AreaTilesToFraction(160));
+      area5.SetSize(RandomMap.AreaTilesToFraction(160), RandomMap.AreaTilesToFraction(160));
       area5.SetCoherence(0.55f);
       area5.SetForestType(this.forestType);
       area5.SetForestDensity(1f);
@@ -150,7 +149,7 @@ public partial class RMScript : RandomMap.RandomMap
       area5.AddToClass(treeClassShort);
       area5.Build();
       Area area6 = new Area("team 2 trees" + (object) index);
-      area6.SetSize(RandomMap.RandomMap.AreaTilesToFraction(160), RandomMap.RandomMap.AreaTilesToFraction(160));
+      area6.SetSize(RandomMap.AreaTilesToFraction(160), RandomMap.AreaTilesToFraction(160));
       area6.SetCoherence(0.55f);
       area6.SetForestType(this.forestType);
       area6.SetForestDensity(1f);
@@ -168,12 +167,12 @@ public partial class RMScript : RandomMap.RandomMap
     }
     for (int index = 1; index < this.cNumberPlayers; ++index)
     {
-      if (!RandomMap.RandomMap.IsPlayerSpectator(index))
+      if (!RandomMap.IsPlayerSpectator(index))
       {
-        AreaMaxDistanceConstraint distanceConstraint = new AreaMaxDistanceConstraint("player maxdistance" + index.ToString(), RandomMap.RandomMap.FindArea("Player" + (object) index), 40f);
+        AreaMaxDistanceConstraint distanceConstraint = new AreaMaxDistanceConstraint("player maxdistance" + index.ToString(), RandomMap.FindArea("Player" + (object) index), 40f);
         constraintList5.Add((Constraint) distanceConstraint);
-        this.createSkirmishHuntables(constraintList5, "playerhuntables" + (object) index, 1, this.suggestedHuntableNum, this.suggestedHuntableNum + 2, RandomMap.RandomMap.XMetersToFraction(40f), -1f, -1f);
-        this.createSkirmishHuntables(constraintList5, "playerhuntables2" + (object) index, 1, this.suggestedHuntableNum, this.suggestedHuntableNum + 2, RandomMap.RandomMap.XMetersToFraction(40f), -1f, -1f);
+        this.createSkirmishHuntables(constraintList5, "playerhuntables" + (object) index, 1, this.suggestedHuntableNum, this.suggestedHuntableNum + 2, RandomMap.XMetersToFraction(40f), -1f, -1f);
+        this.createSkirmishHuntables(constraintList5, "playerhuntables2" + (object) index, 1, this.suggestedHuntableNum, this.suggestedHuntableNum + 2, RandomMap.XMetersToFraction(40f), -1f, -1f);
         constraintList5.Remove((Constraint) distanceConstraint);
       }
     }
@@ -182,13 +181,13 @@ public partial class RMScript : RandomMap.RandomMap
       float huntLocX = 0.0f;
       float huntLocZ = 0.0f;
       Area area5 = new Area("player hunt area " + (object) index);
-      area5.SetSize(RandomMap.RandomMap.AreaTilesToFraction(1400), RandomMap.RandomMap.AreaTilesToFraction(1400));
-      area5.SetLocation(RandomMap.RandomMap.PlayerLocXFraction(index), RandomMap.RandomMap.PlayerLocZFraction(index));
+      area5.SetSize(RandomMap.AreaTilesToFraction(1400), RandomMap.AreaTilesToFraction(1400));
+      area5.SetLocation(RandomMap.PlayerLocXFraction(index), RandomMap.PlayerLocZFraction(index));
       area5.SetCoherence(1f);
       area5.Build();
       Constraint constraint = (Constraint) new EdgeMaxDistanceConstraint("player hunt near player " + (object) index, area5, 1f);
       Area area6 = new Area("player hunt location " + (object) index);
-      area6.SetSize(RandomMap.RandomMap.AreaTilesToFraction(5), RandomMap.RandomMap.AreaTilesToFraction(5));
+      area6.SetSize(RandomMap.AreaTilesToFraction(5), RandomMap.AreaTilesToFraction(5));
       area6.SetTerrainType(this.selectedData.ForestTerrainTexture);
       area6.SetCoherence(1f);
       area6.AddConstraint(constraint);
@@ -198,7 +197,7 @@ public partial class RMScript : RandomMap.RandomMap
       area6.Build();
       area6.GetLocation(ref huntLocX, ref huntLocZ);
       Area area7 = new Area("player hunt terrain " + (object) index);
-      area7.SetSize(RandomMap.RandomMap.AreaTilesToFraction(60), RandomMap.RandomMap.AreaTilesToFraction(80));
+      area7.SetSize(RandomMap.AreaTilesToFraction(60), RandomMap.AreaTilesToFraction(80));
       area7.SetLocation(huntLocX, huntLocZ);
       area7.SetTerrainType(this.selectedData.ForestTerrainTexture);
       area7.SetCoherence(0.6f);
@@ -208,7 +207,7 @@ public partial class RMScript : RandomMap.RandomMap
       objectDef1.SetCreateHerd(true);
       objectDef1.PlaceInArea(0, area7, 6);
       ObjectDef objectDef2 = new ObjectDef("player hunt trees " + (object) index);
-      objectDef2.AddItem(this.selectedData.StragglerTreeType, RandomMap.RandomMap.RandInt(2, 4), 7f);
+      objectDef2.AddItem(this.selectedData.StragglerTreeType, RandomMap.RandInt(2, 4), 7f);
       objectDef2.SetCreateHerd(true);
       objectDef2.PlaceInArea(0, area7, 1);
     }
@@ -253,8 +252,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef4.PlacePerPlayer(false, 1);
     ObjectDef objectDef5 = new ObjectDef("far spawn gold mines team 1");
     objectDef5.AddItem("MineGold", 1, 1f);
-    objectDef5.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef5.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef5.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef5.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef5.AddConstraint(smallMapCenterSplitConstraint);
     objectDef5.AddConstraint(distanceConstraint17);
     objectDef5.AddConstraint(distanceConstraint18);
@@ -265,8 +264,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, this.cNumberNonSpectatorPlayers + 2);
     ObjectDef objectDef6 = new ObjectDef("far spawn gold mines team 2");
     objectDef6.AddItem("MineGold", 1, 1f);
-    objectDef6.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef6.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef6.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef6.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef6.AddConstraint(smallMapCenterSplitConstraint);
     objectDef6.AddConstraint(distanceConstraint17);
     objectDef6.AddConstraint(distanceConstraint18);
@@ -277,8 +276,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef6.PlaceAtLoc(0, 0.5f, 0.5f, 2);
     ObjectDef objectDef7 = new ObjectDef("far spawn stone mines team 1");
     objectDef7.AddItem("MineStone", 1, 1f);
-    objectDef7.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef7.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef7.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef7.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef7.AddConstraint(smallMapCenterSplitConstraint);
     objectDef7.AddConstraint(distanceConstraint17);
     objectDef7.AddConstraint(distanceConstraint18);
@@ -290,8 +289,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef7.PlaceAtLoc(0, 0.5f, 0.5f, 2);
     ObjectDef objectDef8 = new ObjectDef("far spawn stone mines team 2");
     objectDef8.AddItem("MineStone", 1, 1f);
-    objectDef8.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef8.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef8.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef8.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef8.AddConstraint(smallMapCenterSplitConstraint);
     objectDef8.AddConstraint(distanceConstraint17);
     objectDef8.AddConstraint(distanceConstraint18);
@@ -303,7 +302,7 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef8.PlaceAtLoc(0, 0.5f, 0.5f, 2);
     this.createPredators(constraintList2, "predator", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 3), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
     this.createDangerousOrHerdables(constraintList3, "dangerous", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 5), 0.0f, 0.5f, 0.5f, 0.5f);
-    RandomMap.RandomMap.SetStatusText("", 0.9f);
+    RandomMap.SetStatusText("", 0.9f);
     this.createStragglerTrees(constraintList4, "straggler tree", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
     TypeDistanceConstraint distanceConstraint26 = new TypeDistanceConstraint("berries avoid berries", "BerryBush", 40f);
     TypeDistanceConstraint distanceConstraint27 = new TypeDistanceConstraint("berries avoid hunt", this.huntableType, 12f);
@@ -327,8 +326,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef9.AddConstraint(distanceConstraint31);
     ObjectDef objectDef10 = new ObjectDef("far spawn berry bushes team 1");
     objectDef10.AddItem("BerryBush", 5, 3f);
-    objectDef10.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef10.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef10.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef10.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef10.AddConstraint(smallMapCenterSplitConstraint);
     objectDef10.AddConstraint(distanceConstraint32);
     objectDef10.AddConstraint(distanceConstraint27);
@@ -341,8 +340,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef10.PlaceAtLoc(0, 0.5f, 0.5f, this.cNumberNonSpectatorPlayers);
     ObjectDef objectDef11 = new ObjectDef("far spawn berry bushes team 2");
     objectDef11.AddItem("BerryBush", 5, 3f);
-    objectDef11.SetMinDistance(RandomMap.RandomMap.XFractionToMeters(0.0f));
-    objectDef11.SetMaxDistance(RandomMap.RandomMap.XFractionToMeters(0.5f));
+    objectDef11.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
+    objectDef11.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
     objectDef11.AddConstraint(smallMapCenterSplitConstraint);
     objectDef11.AddConstraint(distanceConstraint32);
     objectDef11.AddConstraint(distanceConstraint27);
@@ -354,8 +353,8 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef11.AddConstraint(distanceConstraint35);
     objectDef11.PlaceAtLoc(0, 0.5f, 0.5f, this.cNumberNonSpectatorPlayers);
     this.GenerateNuggets("Standard", this.mClassPlayer, this.mQuestTargetClass, this.mClassCliff, true);
-    RandomMap.RandomMap.CreateTrigger("overrideCampUnits");
-    RandomMap.RandomMap.SetTriggerRunImmediately(true);
+    RandomMap.CreateTrigger("overrideCampUnits");
+    RandomMap.SetTriggerRunImmediately(true);
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Spearman", RMScript.ModifyProtoUnitFields.Hitpoints, 500f, "Assign");
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Spearman", RMScript.ModifyProtoUnitFields.LOS, 10f, "Assign");
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Spearman", RMScript.ModifyProtoUnitFields.HandBonusVsAbstractInfantry, 1f, "Assign");
@@ -366,7 +365,7 @@ public partial class RMScript : RandomMap.RandomMap
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Clubman", RMScript.ModifyProtoUnitFields.HandBonusVsAbstractCavalry, 1f, "Assign");
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Clubman", RMScript.ModifyProtoUnitFields.HandAttackHack, 25f, "Assign");
     this.TriggerEffect_ModifyProtounit(0, "Npc_Barbarian_Clubman", RMScript.ModifyProtoUnitFields.LOS, 10f, "Assign");
-    RandomMap.RandomMap.Info("Finished generating Bandit Hideout Map");
+    RandomMap.Info("Finished generating Bandit Hideout Map");
   }
 
   private void createCapturableUnit(string objectDefName, string captureUnit, float captureLocX, float captureLocZ, string mobUnit, string mobUnit2, int mobCount, int mobCount2, float mobSpread, float captureDistance)
@@ -388,7 +387,7 @@ public partial class RMScript : RandomMap.RandomMap
     objectDef2.PlaceAtLoc(0, captureLocX, captureLocZ, 1);
     int mobUnitID = 0;
     int mobsDefeatedTrigger = this.CreateTrigger(objectDefName + " mobs defeated", true, false, false, 4, false, false);
-    RandomMap.RandomMap.SwitchToTrigger(mobsDefeatedTrigger);
+    RandomMap.SwitchToTrigger(mobsDefeatedTrigger);
     if (mobCount + mobCount2 == 0)
     {
       this.TriggerCondition_Always();
@@ -414,40 +413,40 @@ public partial class RMScript : RandomMap.RandomMap
       }
       this.TriggerEffect_Convert(captureUnitID, playerID + 1);
       this.TriggerEffect_FireEvent(captureTriggers[playerID]);
-      RandomMap.RandomMap.SwitchToTrigger(mobsDefeatedTrigger);
+      RandomMap.SwitchToTrigger(mobsDefeatedTrigger);
       this.TriggerEffect_FireEvent(captureTriggers[playerID]);
     }
-    int villagerArmy1 = RandomMap.RandomMap.CreateArmy(1, "villsarmyR");
+    int villagerArmy1 = RandomMap.CreateArmy(1, "villsarmyR");
     string villagerUnit1 = this.UtilsCH_GetPlayerCivUnitBySuffix(1, "Civ_Villager");
-    string locationString1 = RandomMap.RandomMap.GetTriggerLocationString(RandomMap.RandomMap.XFractionToMeters(0.5f), RandomMap.RandomMap.ZFractionToMeters(0.2f));
+    string locationString1 = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(0.5f), RandomMap.ZFractionToMeters(0.2f));
     this.CreateTrigger("createVillsR", true, true);
     this.TriggerCondition_IsDead(mobUnitID);
     this.TriggerCondition_UnitsOwned(1, captureUnitID);
-    RandomMap.RandomMap.SetTriggerPriority(4);
+    RandomMap.SetTriggerPriority(4);
     this.TriggerEffect_ArmyDeploy(1, villagerArmy1, villagerUnit1, locationString1, 3, "false");
-    int villagerArmy2 = RandomMap.RandomMap.CreateArmy(2, "villsarmyR2");
+    int villagerArmy2 = RandomMap.CreateArmy(2, "villsarmyR2");
     string villagerUnit2 = this.UtilsCH_GetPlayerCivUnitBySuffix(2, "Civ_Villager");
-    string locationString2 = RandomMap.RandomMap.GetTriggerLocationString(RandomMap.RandomMap.XFractionToMeters(0.5f), RandomMap.RandomMap.ZFractionToMeters(0.2f));
+    string locationString2 = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(0.5f), RandomMap.ZFractionToMeters(0.2f));
     this.CreateTrigger("createVillsR2", true, true);
     this.TriggerCondition_IsDead(mobUnitID);
     this.TriggerCondition_UnitsOwned(2, captureUnitID);
-    RandomMap.RandomMap.SetTriggerPriority(4);
+    RandomMap.SetTriggerPriority(4);
     this.TriggerEffect_ArmyDeploy(2, villagerArmy2, villagerUnit2, locationString2, 3, "false");
-    int villagerArmy3 = RandomMap.RandomMap.CreateArmy(3, "villsarmyR3");
+    int villagerArmy3 = RandomMap.CreateArmy(3, "villsarmyR3");
     string villagerUnit3 = this.UtilsCH_GetPlayerCivUnitBySuffix(3, "Civ_Villager");
-    string locationString3 = RandomMap.RandomMap.GetTriggerLocationString(RandomMap.RandomMap.XFractionToMeters(0.5f), RandomMap.RandomMap.ZFractionToMeters(0.2f));
+    string locationString3 = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(0.5f), RandomMap.ZFractionToMeters(0.2f));
     this.CreateTrigger("createVillsR3", true, true);
     this.TriggerCondition_IsDead(mobUnitID);
     this.TriggerCondition_UnitsOwned(3, captureUnitID);
-    RandomMap.RandomMap.SetTriggerPriority(4);
+    RandomMap.SetTriggerPriority(4);
     this.TriggerEffect_ArmyDeploy(3, villagerArmy3, villagerUnit3, locationString3, 3, "false");
-    int villagerArmy4 = RandomMap.RandomMap.CreateArmy(4, "villsarmyR4");
+    int villagerArmy4 = RandomMap.CreateArmy(4, "villsarmyR4");
     string villagerUnit4 = this.UtilsCH_GetPlayerCivUnitBySuffix(4, "Civ_Villager");
-    string locationString4 = RandomMap.RandomMap.GetTriggerLocationString(RandomMap.RandomMap.XFractionToMeters(0.5f), RandomMap.RandomMap.ZFractionToMeters(0.2f));
+    string locationString4 = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(0.5f), RandomMap.ZFractionToMeters(0.2f));
     this.CreateTrigger("createVillsR4", true, true);
     this.TriggerCondition_IsDead(mobUnitID);
     this.TriggerCondition_UnitsOwned(4, captureUnitID);
-    RandomMap.RandomMap.SetTriggerPriority(4);
+    RandomMap.SetTriggerPriority(4);
     this.TriggerEffect_ArmyDeploy(4, villagerArmy4, villagerUnit4, locationString4, 3, "false");
   }
 }

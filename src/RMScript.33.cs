@@ -27,7 +27,7 @@ public partial class RMScript : RandomMap
         miniCampCaptureUnit.SetMaxDistance(0);
         miniCampCaptureUnit.PlaceAtLoc(0, captureLocX, captureLocZ);
         capturableUnit = miniCampCaptureUnit.GetUnitPlaced(0);
-        CreateTrigger(objectDefName + " invulnerability", hidden: true, isActive: true);
+        CreateTrigger(objectDefName + " invulnerability", true, true, false, 4, false, false);
         {
             TriggerCondition_Always();
             TriggerEffect_UnitMakeInvulnerable(capturableUnit, "true");
@@ -42,7 +42,7 @@ public partial class RMScript : RandomMap
         miniCampEnemyUnits.SetMaxDistance(0);
         miniCampEnemyUnits.PlaceAtLoc(0, captureLocX, captureLocZ);
         int defensiveUnit = 0;
-        int defenseTriggerID = CreateTrigger(objectDefName + " mobs defeated", hidden: true, isActive: false); // Create this whether or not there are mobs to defeat, so we can activate the removal of invulnerability for convertibles
+        int defenseTriggerID = CreateTrigger(objectDefName + " mobs defeated", true, false, false, 4, false, false); // Create this whether or not there are mobs to defeat, so we can activate the removal of invulnerability for convertibles
         SwitchToTrigger(defenseTriggerID);
         {
             if (mobCount + mobCount2 == 0)
@@ -63,7 +63,7 @@ public partial class RMScript : RandomMap
         int[] capturableTriggers = new int[cNumberNonSpectatorPlayers];
         for (int i = 0; i < cNumberNonSpectatorPlayers; i++ )
         {
-            capturableTriggers[i] = CreateTrigger(objectDefName + " capturable " + i, hidden: false, isActive: false, loop: true);
+            capturableTriggers[i] = CreateTrigger(objectDefName + " capturable " + i, false, false, true, 4, false, false);
             {
                 //check if one non-spectator units group is the only group within the unit's location.. if so, convert it over.
                 TriggerCondition_Timer(2);
@@ -85,7 +85,7 @@ public partial class RMScript : RandomMap
         string unitType = UtilsCH_GetPlayerCivUnitBySuffix(1, "Civ_Villager");
         string locationString = GetTriggerLocationString(XFractionToMeters(captureLocX), ZFractionToMeters(0.8f));
 
-        CreateTrigger("createVills", hidden: true, isActive: true);
+        CreateTrigger("createVills", true, true);
         {
             TriggerCondition_IsDead(defensiveUnit);
             TriggerCondition_UnitsOwned(1, capturableUnit); // player 1 captured this camp
@@ -96,7 +96,7 @@ public partial class RMScript : RandomMap
         string unitType2 = UtilsCH_GetPlayerCivUnitBySuffix(2, "Civ_Villager");
         string locationString2 = GetTriggerLocationString(XFractionToMeters(captureLocX), ZFractionToMeters(0.8f));
 
-        CreateTrigger("createVills2", hidden: true, isActive: true);
+        CreateTrigger("createVills2", true, true);
         {
             TriggerCondition_IsDead(defensiveUnit);
             TriggerCondition_UnitsOwned(2, capturableUnit); // player 2 captured this camp
@@ -107,7 +107,7 @@ public partial class RMScript : RandomMap
         string unitType3 = UtilsCH_GetPlayerCivUnitBySuffix(3, "Civ_Villager");
         string locationString3 = GetTriggerLocationString(XFractionToMeters(captureLocX), ZFractionToMeters(0.8f));
 
-        CreateTrigger("createVills3", hidden: true, isActive: true);
+        CreateTrigger("createVills3", true, true);
         {
             TriggerCondition_IsDead(defensiveUnit);
             TriggerCondition_UnitsOwned(3, capturableUnit); // player 3 captured this camp
@@ -118,7 +118,7 @@ public partial class RMScript : RandomMap
         string unitType4 = UtilsCH_GetPlayerCivUnitBySuffix(4, "Civ_Villager");
         string locationString4 = GetTriggerLocationString(XFractionToMeters(captureLocX), ZFractionToMeters(0.8f));
 
-        CreateTrigger("createVills4", hidden: true, isActive: true);
+        CreateTrigger("createVills4", true, true);
         {
             TriggerCondition_IsDead(defensiveUnit);
             TriggerCondition_UnitsOwned(4, capturableUnit); // player 4 captured this camp
@@ -187,7 +187,7 @@ public partial class RMScript : RandomMap
     {
         //Create classes
         createRandomMapClasses();        
-        createMapConstraints(5.0f, this.cCliffVsCliffDist, 10.0f, 100.0f, 30, 60.0f, 10.0f, 30.0f, 30, 60, this.cFishVsFishDist, 0, 60.0f, 30, 60.0f, 30.0f, 10.0f, cPredatorVsPredatorDist, 5.0f, 2.0f, 60, settingMapSize);
+        createMapConstraints(5.0f, cCliffVsCliffDist, 10.0f, 100.0f, 30, 60.0f, 10.0f, 30.0f, 30, 60, cFishVsFishDist, 0, 60.0f, 30, 60.0f, 30.0f, 10.0f, cPredatorVsPredatorDist, 5.0f, 2.0f, 60, settingMapSize);
         Area middle = new Area("Middle");
         middle.SetLocation(0.5f, 0.5f);
         middle.SetSize(0.0265f, 0.0265f);
@@ -237,9 +237,9 @@ public partial class RMScript : RandomMap
 
         // Create Starting Objects
         SetStatusText("", 0.3f);
-        createStartingResourceConstraints(7.0f, this.cStartingResourcesGoldVsStone);
+        createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
         this.placeMapPlayersNorthSouthFrontline(settingMapSize);
-        this.placeStartingGroupings();
+        this.PlaceStartingUnits();
         this.placeStartingResources(settingMapResources);
 
         SetStatusText("", 0.4f);
@@ -261,7 +261,7 @@ public partial class RMScript : RandomMap
         CreateTrigger("overrideUnits");
         {
             SetTriggerRunImmediately(true);
-            TriggerEffect_ModifyProtounit(0, "Ro_Inf_Centurion", ModifyProtoUnitFields.Hitpoints, this.cHighWoodCount, "Assign");
+            TriggerEffect_ModifyProtounit(0, "Ro_Inf_Centurion", ModifyProtoUnitFields.Hitpoints, cHighWoodCount, "Assign");
             TriggerEffect_ModifyProtounit(0, "Ro_Inf_Centurion", ModifyProtoUnitFields.LOS, 10, "Assign");
             TriggerEffect_ModifyProtounit(0, "Ro_Inf_Centurion", ModifyProtoUnitFields.HandAttackHack, 25, "Assign");
             TriggerEffect_ModifyProtounit(0, "Ro_Inf_Centurion", ModifyProtoUnitFields.RangedAttackPierce, 25, "Assign");
@@ -418,7 +418,7 @@ createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, 
         miniCampCaptureUnit.SetMaxDistance(0);
         miniCampCaptureUnit.PlaceAtLoc(0, captureLocX, captureLocZ);
         capturableUnit = miniCampCaptureUnit.GetUnitPlaced(0);
-        CreateTrigger(objectDefName + " invulnerability", hidden: true, isActive: true);
+        CreateTrigger(objectDefName + " invulnerability", true, true, false, 4, false, false);
         {
             TriggerCondition_Always();
             TriggerEffect_UnitMakeInvulnerable(capturableUnit, "true");
@@ -433,7 +433,7 @@ createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, 
         miniCampEnemyUnits.SetMaxDistance(0);
         miniCampEnemyUnits.PlaceAtLoc(0, captureLocX, captureLocZ);
         int defensiveUnit = 0;
-        int defenseTriggerID = CreateTrigger(objectDefName + " mobs defeated", hidden: true, isActive: false); // Create this whether or not there are mobs to defeat, so we can activate the removal of invulnerability for convertibles
+        int defenseTriggerID = CreateTrigger(objectDefName + " mobs defeated", true, false, false, 4, false, false); // Create this whether or not there are mobs to defeat, so we can activate the removal of invulnerability for convertibles
         SwitchToTrigger(defenseTriggerID);
         {
             if (mobCount + mobCount2 == 0)
@@ -454,7 +454,7 @@ createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, 
         int[] capturableTriggers = new int[cNumberNonSpectatorPlayers];
         for (int i = 0; i < cNumberNonSpectatorPlayers; i++)
         {
-            capturableTriggers[i] = CreateTrigger(objectDefName + " capturable " + i, hidden: false, isActive: false, loop: true);
+            capturableTriggers[i] = CreateTrigger(objectDefName + " capturable " + i, false, false, true, 4, false, false);
             {
                 //check if one non-spectator units group is the only group within the unit's location.. if so, convert it over.
                 TriggerCondition_Timer(2);

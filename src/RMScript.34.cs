@@ -72,7 +72,7 @@ public partial class RMScript : RandomMap
 
    createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
    placeMapPlayersEastWestFrontline(settingMapSize);
-   placeStartingGroupings();
+   PlaceStartingUnits();
    placeStartingResources(settingMapResources);
 
    RandomMap.SetStatusText("Generating four lakes... Act 2", 0.4f);
@@ -270,7 +270,7 @@ public partial class RMScript : RandomMap
       RandomMap.SetPlacementTeam(0);
       RandomMap.SetPlacementSection(0.625f, 0.75f);
       RandomMap.PlacePlayersCircular(0.35f, 0.35f, 0.0f);
-      placeStartingGroupings();
+      PlaceStartingUnits();
       createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
    }
 

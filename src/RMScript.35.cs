@@ -388,7 +388,7 @@ public partial class RMScript : RandomMap
 		RandomMap.PlacePlayersLine(0.92f, 0.45f, 0.85f, 0.15f);
 
 		// Create Starting Grouping...
-		placeStartingGroupings();
+		PlaceStartingUnits();
 
 		createStartingResourceConstraints(7.0f, cStartingResourcesGoldVsStone);
 

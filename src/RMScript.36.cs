@@ -300,7 +300,7 @@ public partial class RMScript : RandomMap
 			RandomMap.SetTeamSpacingModifier(0.85f);
 			RandomMap.PlacePlayersCircular(.38f, .38f, 0.0f);
 			
-			placeStartingGroupings();
+			PlaceStartingUnits();
 			
 			createStartingResourceConstraints(7.0f, 14.0f /*cStartingResourcesGoldVsStone*/);
 	}

@@ -67,7 +67,7 @@ public partial class RMScript : RandomMap {
    //==============================================================================
    private bool createGoldMine(List<Constraint> constraints, string areaName, int desiredGoldMineCount, 
                        float minDistance, float maxDistance, 
-                       float xLocFraction, float zLocFraction, mapMineSizes mineSize) {
+                       float xLocFraction, float zLocFraction, mapMineSizes mineSize = mapMineSizes.eMaxMine) {
       ObjectDef   goldObject = new ObjectDef(areaName);
       goldObject.AddItem(goldMineSizeLookup(mineSize), 1, 0.0f);
       goldObject.SetMinDistance(XFractionToMeters(minDistance));
@@ -94,7 +94,7 @@ public partial class RMScript : RandomMap {
    //==============================================================================
    private void createStoneMine(List<Constraint> constraints, string areaName, int desiredStoneMineCount, 
                         float minDistance, float maxDistance, 
-                        float xLocFraction, float zLocFraction, mapMineSizes mineSize) {
+                        float xLocFraction, float zLocFraction, mapMineSizes mineSize = mapMineSizes.eMaxMine) {
       ObjectDef   stoneObject = new ObjectDef(areaName);
       stoneObject.AddItem(stoneMineSizeLookup(mineSize), 1, 0.0f);
       stoneObject.SetMinDistance(XFractionToMeters(minDistance));
@@ -176,7 +176,7 @@ public partial class RMScript : RandomMap {
    }
 
 
-   private int createSkirmishHuntables(List<Constraint> constraints, string areaName, int desiredHuntableCount, int minNumberPerHerd, int maxNumberPerHerd, float distance, float xLocFraction, float zLocFraction) {
+   private int createSkirmishHuntables(List<Constraint> constraints, string areaName, int desiredHuntableCount, int minNumberPerHerd, int maxNumberPerHerd, float distance, float xLocFraction = -1.0f, float zLocFraction = -1.0f) {
 
       ObjectDef   huntableObject = new ObjectDef(areaName);
       huntableObject.AddItem(huntableType, 1, 1.0f);
@@ -225,8 +225,8 @@ public partial class RMScript : RandomMap {
    }
 
 
-   private void createPredators(List<Constraint> constraints, string areaName, int desiredPredatorCount, int minNumberPerHerd, int maxNumberPerHerd, 
-                       float minDistance, float maxDistance, float xLocFraction, float zLocFraction)
+   private void createPredators(List<Constraint> constraints, string areaName, int desiredPredatorCount, int minNumberPerHerd = 1, int maxNumberPerHerd = 2, 
+                       float minDistance = 0.0f, float maxDistance = 0.5f, float xLocFraction = 0.5f, float zLocFraction = 0.5f)
    {
       ObjectDef   bearObject = new ObjectDef(areaName);
       bearObject.AddItem(predatorType, maxNumberPerHerd, 4.0f);
@@ -254,7 +254,7 @@ public partial class RMScript : RandomMap {
 
 
    private void createDangerousOrHerdables(List<Constraint> constraints, string areaName, int desiredPlacedCount, 
-                                  float minDistance, float maxDistance, float xLocFraction, float zLocFraction)
+                                  float minDistance = 0.0f, float maxDistance = 0.5f, float xLocFraction = 0.5f, float zLocFraction = 0.5f)
    {
       ObjectDef   dangerousOrHerdableObject = new ObjectDef(areaName);
       dangerousOrHerdableObject.AddItem(skirmishDangerousOrHerdableType, skirmishSuggestedDangerousOrHerdableNum, 4.0f);
@@ -289,7 +289,7 @@ public partial class RMScript : RandomMap {
    //==============================================================================
    // void createStragglerTrees 
    //==============================================================================
-   private void createStragglerTrees(List<Constraint> constraints, string areaName, int desiredStragglerTreeCount, float minDistance, float maxDistance, float xLocFraction, float zLocFraction) {
+   private void createStragglerTrees(List<Constraint> constraints, string areaName, int desiredStragglerTreeCount, float minDistance = 0.0f, float maxDistance = 0.5f, float xLocFraction = 0.5f, float zLocFraction = 0.5f) {
       ObjectDef   stragglerTreeObject = new ObjectDef(areaName);
       stragglerTreeObject.AddItem(stragglerTreeType, 3, 4.0f);
       stragglerTreeObject.AddItem(grassBladesType, 2, 2.0f);
@@ -308,7 +308,7 @@ public partial class RMScript : RandomMap {
    //==============================================================================
    // void createBerryTrees 
    //==============================================================================
-   private void createBerryTrees(List<Constraint> constraints, string areaName, int desiredBerryTreeCount, int treesPerCluster, float minDistance, float maxDistance, float xLocFraction, float zLocFraction) {
+   private void createBerryTrees(List<Constraint> constraints, string areaName, int desiredBerryTreeCount, int treesPerCluster, float minDistance = 0.0f, float maxDistance = 0.5f, float xLocFraction = 0.5f, float zLocFraction = 0.5f) {
       ObjectDef   berryTreeObject = new ObjectDef(areaName);
       berryTreeObject.AddItem("BerryBush", treesPerCluster, 3.0f);
       berryTreeObject.SetMinDistance(XFractionToMeters(minDistance));
@@ -332,8 +332,8 @@ public partial class RMScript : RandomMap {
    // void createShoreFish 
    //==============================================================================
    private void createShoreFish(List<Constraint> constraints, string areaName, int desiredShoreFishCount, 
-                        float minDistance, float maxDistance, 
-                        float xLocFraction, float zLocFraction) {
+                        float minDistance = 0.0f, float maxDistance = 0.5f, 
+                        float xLocFraction = 0.5f, float zLocFraction = 0.5f) {
       ObjectDef   fishObject = new ObjectDef(areaName);
       fishObject.AddItem("Resource_Fish", 1, 0.0f);
       fishObject.SetMinDistance(XFractionToMeters(minDistance));
@@ -356,8 +356,8 @@ public partial class RMScript : RandomMap {
    // void createWaterFish 
    //==============================================================================
    private void createWaterFish(List<Constraint> constraints, string areaName, int desiredWaterFishCount, 
-                        float minDistance, float maxDistance, 
-                        float xLocFraction, float zLocFraction) {
+                        float minDistance = 0.0f, float maxDistance = 0.5f, 
+                        float xLocFraction = 0.5f, float zLocFraction = 0.5f) {
       ObjectDef   fishObject = new ObjectDef(areaName);
       fishObject.AddItem("Resource_Fish", 1, 0.0f);
       fishObject.SetMinDistance(XFractionToMeters(minDistance));
@@ -452,8 +452,8 @@ public partial class RMScript : RandomMap {
    private void createForest(List<Constraint> constraints, string name, int desiredForests, float minFraction, float maxFraction, 
                      string forestTypeName, float density, float clumpiness, float brush, int minBlobs, 
                      int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, 
-                     int smoothDistance, float xLocFraction, float zLocFraction, 
-                     bool bCreateOasisDistConstraint, float oasisDist, bool bAddToClass) {
+                     int smoothDistance = 10, float xLocFraction = -1.0f, float zLocFraction = -1.0f, 
+                     bool bCreateOasisDistConstraint = false, float oasisDist = 0.0f, bool bAddToClass = true) {
       int   fails = 0;
       for(int i = 0; i < desiredForests; i++) {
          mForest = new Area(name + i);   
@@ -529,7 +529,7 @@ public partial class RMScript : RandomMap {
    //==============================================================================
    // void createPlayerForests
    //==============================================================================
-   private void createPlayerForests(int settingMapResources, List<Constraint> additionalConstraints) {
+   private void createPlayerForests(int settingMapResources, List<Constraint> additionalConstraints = null) {
       List<Constraint>   constraints = new List<Constraint>();
       float    forestSizeMin = AreaTilesToFraction(settingMapResources == 2 ? 250 : settingMapResources == 1 ? 200 : 120);
       float    forestSizeMax = AreaTilesToFraction(settingMapResources == 2 ? 280 : settingMapResources == 1 ? 220 : 150);
@@ -634,8 +634,8 @@ public partial class RMScript : RandomMap {
    private void createCliffs(List<Constraint> constraints, string cliffName, int desiredCliffCount, float minFraction, float maxFraction, string cliffTypeName, int edgeCount, 
                      float edgeSize, float edgeVariance, float edgeSpacing, int edgeMapEdge, int minBlobs, int maxBlobs, float minBlobDistance, float maxBlobDistance, float coherence, int smoothDistance, 
                      float heightVal, float heightVariance, float heightRamp, bool heightClampHighEdgeOnRamp, string mixName, 
-                     float xLocFraction, float zLocFraction, 
-                     bool bBuildCliffConstraint, List<InfluenceSegment> influenceSegments, buildTerrainSettings buildSettings) {
+                     float xLocFraction = -1.0f, float zLocFraction = -1.0f, 
+                     bool bBuildCliffConstraint = false, List<InfluenceSegment> influenceSegments = null, buildTerrainSettings buildSettings = buildTerrainSettings.eBuildIndividual) {
       int   fails = 0;
       for(int i = 0; i < desiredCliffCount; i++) {
          mBigCliff = new Area(cliffName + i);   
@@ -716,6 +716,37 @@ public partial class RMScript : RandomMap {
             }
          }
          waterArea.Build();
+      }
+   }
+
+   //==============================================================================
+   // void createStartingResourceConstraints
+   //==============================================================================
+   private void createStartingResourceConstraints(float resourcePercentStart, float resourcePercentVariance) {
+      mStartingResourceAvoidAll = new TypeDistanceConstraint("starting resources avoid all", "all", resourcePercentStart);
+      mStartingResourceAvoidAllLow = new TypeDistanceConstraint("starting resources avoid all low", "all", cAvoidAllDist);
+      mStartingResourceStoneVsGold = new TypeDistanceConstraint("starting stone vs gold", "MineGold", resourcePercentVariance);
+      mStartingResourceStoneVsStone = new TypeDistanceConstraint("starting stone vs stone", "MineStone", resourcePercentVariance);
+   }
+
+
+   //==============================================================================
+   // void placeStartingResources
+   //==============================================================================
+   private void placeStartingResources(int settingMapResources) {
+      mapMineSizes   mineSize = settingMapResources == 2 ? mapMineSizes.eHugeMine : settingMapResources == 1 ? mapMineSizes.eLargeMine : mapMineSizes.eMediumMine;
+      List<Constraint>   goldConstraints = new List<Constraint>() { mStartingResourceAvoidAll };
+      List<Constraint>   stoneConstraints = new List<Constraint>() { mStartingResourceAvoidAll, mStartingResourceStoneVsGold, mStartingResourceStoneVsStone };
+      List<Constraint>   berryConstraints = new List<Constraint>() { mStartingResourceAvoidAllLow };
+      float    minDistance = XMetersToFraction(20.0f);
+      float    maxDistance = XMetersToFraction(30.0f);
+      for(int n = 1; n < cNumberPlayers; n++) {
+         if(IsPlayerSpectator(n) == true) {
+            continue;
+         }
+         createGoldMine(goldConstraints, "starting gold " + n, 1, minDistance, maxDistance, PlayerLocXFraction(n), PlayerLocZFraction(n), mineSize);
+         createStoneMine(stoneConstraints, "starting stone " + n, 1, minDistance, maxDistance, PlayerLocXFraction(n), PlayerLocZFraction(n), mineSize);
+         createBerryTrees(berryConstraints, "starting berries " + n, 1, 4 + settingMapResources, minDistance, maxDistance, PlayerLocXFraction(n), PlayerLocZFraction(n));
       }
    }
 }

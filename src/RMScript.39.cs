@@ -67,7 +67,7 @@ public partial class RMScript : RandomMap
     private void createIslands(List<Constraint> constraints, string islandName, int desiredIslandCount,
                                 float minFraction, float maxFraction, float baseHeight, string mixName, float coherence, int smoothDistance, int heightBlend,
                                 ElevationType elevationType, float noiseFreq, int noiseOctaves, float noisePersistence, float noiseVariation, float noiseBias,
-                                float xLocFraction, float zLocFraction, List<InfluencePoint> influencePoints, List<InfluenceSegment> influenceSegments, buildTerrainSettings buildSettings)
+                                float xLocFraction, float zLocFraction, List<InfluencePoint> influencePoints = null, List<InfluenceSegment> influenceSegments = null, buildTerrainSettings buildSettings = buildTerrainSettings.eBuildIndividual)
     {
         int failureCount = 0;
         for (int i = 0; i < desiredIslandCount; i++)
@@ -170,7 +170,7 @@ public partial class RMScript : RandomMap
         }
     }
 
-    public int CreateTrigger(string name, bool isActive, bool runImmediately)
+    public int CreateTrigger(string name, bool isActive, bool runImmediately = false)
     {
         return CreateTrigger(name, isActive, runImmediately, false, 2, false, false);
     }

@@ -435,4 +435,75 @@ public partial class RMScript : RandomMap
         return (m_CivPrefixArray[CivArrayIndex] + m_MILITARY_FACTORIES[CivArrayIndex][(int)SubType].FactoryType);
     }
     #endregion // RM Script Event Helper Functions
+
+    // Places the players in the given formation: the team formations above, a circle of teams or of single players,
+    // two facing lines, a square, or the two teams on either side of a central hill.
+    private void PlacePlayersInFormation(ePlayerFormations formation, int settingMapSize)
+    {
+        switch (formation)
+        {
+            case ePlayerFormations.eCircularFFA:
+                placeMapPlayersCircular(1.0f, 0.35f, 0.35f, 0.0f);
+                break;
+            case ePlayerFormations.eSquareFFA:
+                List<int> players = new List<int>();
+                for (int p = 1; p < cNumberPlayers; p++)
+                {
+                    if (!RandomMap.IsPlayerSpectator(p))
+                        players.Add(p);
+                }
+                for (int i = 0; i < players.Count; i++)
+                {
+                    // Walk the square's edge, a quarter of it per side, starting at the south-west corner.
+                    float edge = 4.0f * i / players.Count;
+                    float along = edge - (int)edge;
+                    float[] x = { 0.15f + 0.7f * along, 0.85f, 0.85f - 0.7f * along, 0.15f };
+                    float[] z = { 0.15f, 0.15f + 0.7f * along, 0.85f, 0.85f - 0.7f * along };
+                    RandomMap.PlacePlayer(players[i], x[(int)edge], z[(int)edge]);
+                }
+                break;
+            case ePlayerFormations.eLinearNEtoSW:
+                placeMapPlayersLinear(0.5f, 0.5f, 0.25f, 0.25f, 0.5f, 0.7f, 0.0f, 0.0f);
+                break;
+            case ePlayerFormations.eLinearNWtoSE:
+                placeMapPlayersLinear(0.5f, 0.5f, -0.25f, 0.25f, 0.5f, 0.7f, 0.0f, 0.0f);
+                break;
+            case ePlayerFormations.eKingsVassalsNorthToSouth:
+                placeMapPlayersNorthSouthKingsAndVassals(settingMapSize);
+                break;
+            case ePlayerFormations.eKingsVassalsEastToWest:
+                placeMapPlayersEastWestKingsAndVassals(settingMapSize);
+                break;
+            case ePlayerFormations.eFrontlineNorthToSouth:
+                placeMapPlayersNorthSouthFrontline(settingMapSize);
+                break;
+            case ePlayerFormations.eFrontlineEastToWest:
+                placeMapPlayersEastWestFrontline(settingMapSize);
+                break;
+            case ePlayerFormations.eTFormationNorthToSouth:
+                placeMapPlayersNorthSouthTFormation(settingMapSize);
+                break;
+            case ePlayerFormations.eTFormationEastToWest:
+                placeMapPlayersEastWestTFormation(settingMapSize);
+                break;
+            case ePlayerFormations.eKingOfTheHill:
+                RandomMap.SetTeamSpacingModifier(0.7f);
+                RandomMap.SetPlacementTeam(0);
+                RandomMap.SetPlacementSection(0.625f, 0.875f);
+                RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);
+                RandomMap.SetPlacementTeam(1);
+                RandomMap.SetPlacementSection(0.125f, 0.375f);
+                RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);
+                break;
+            default:
+                placeMapPlayersCircular(0.5f, 0.35f, 0.35f, 0.0f);
+                break;
+        }
+    }
+
+    private void placeMapPlayersCircular(float spacingModifier, float minFraction, float maxFraction, float angleVariation)
+    {
+        RandomMap.SetTeamSpacingModifier(spacingModifier);
+        RandomMap.PlacePlayersCircular(minFraction, maxFraction, angleVariation);
+    }
 }

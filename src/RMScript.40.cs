@@ -604,7 +604,7 @@ public partial class RMScript : RandomMap {
 		SetTriggerEffectParamInt( "EventID", eventID );
 	  }
 
-	  public void TriggerEffect_ArmyDeploy( int armyPlayerID, int armyID, string strUnit, string strPos, int count, string strBoolClear ) {
+	  public void TriggerEffect_ArmyDeploy( int armyPlayerID, int armyID, string strUnit, string strPos, int count = 3, string strBoolClear = "false" ) {
 		// Delegates with heading 0. In the seven-argument overload heading comes before
 		// strBoolClear, so argument positions differ between the two.
 		TriggerEffect_ArmyDeploy( armyPlayerID, armyID, strUnit, strPos, count, 0, strBoolClear );

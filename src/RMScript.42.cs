@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using static RandomMap;
-using static RMData_DVA;
-using static RMData_HCA;
 public partial class RMScript : RandomMap
 {
   void SetGlobalQuestObjectives(mapLoaderSettings settings, List<List<GlobalChallengeQuest>> challengeQuestsIndividual)

@@ -123,7 +123,7 @@ public partial class RMScript : RandomMap
     {
         switch (settingMapReveal)
         {
-            case RMScript.mapRevealOptions.eMapRevealShowBoth:
+            case RMScript.mapRevealOptions.eMapRevealStandard:
                 this.UtilsCT_SetMapReveal(true, true);
                 break;
             case RMScript.mapRevealOptions.eMapRevealNoBlackMap:

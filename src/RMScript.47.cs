@@ -1,4 +1,3 @@
-using MapLoader;
 using System;
 using System.Collections.Generic;
 
@@ -207,7 +206,7 @@ public partial class RMScript : RandomMap
 		eNumMapSizes
 	}
 
-	private enum mapLoaderGameModeTypes
+	internal enum mapLoaderGameModeTypes
 	{
 		eSkirmishHall,
 		eUnrankedPvP,
@@ -236,7 +235,7 @@ public partial class RMScript : RandomMap
 		eNumTimesOfDay
 	}
 
-	private enum mapLoaderMapTypes
+	internal enum mapLoaderMapTypes
 	{
 		eOasisMapType,
 		eCoastalMapType,
@@ -294,7 +293,7 @@ public partial class RMScript : RandomMap
 		eNumBuildTerrainTypes
 	}
 
-	private enum mapMineSizes
+	internal enum mapMineSizes
 	{
 		eSmallMine,
 		eMediumMine,
@@ -329,9 +328,9 @@ public partial class RMScript : RandomMap
 		eNumResources
 	}
 
-	private delegate void QuadrantPlacement(float xDir, float zDir, int index, int count);
+	internal delegate void QuadrantPlacement(float xDir, float zDir, int index, int count);
 
-	private enum ePlayerFormations
+	internal enum ePlayerFormations
 	{
 		eDefaultCircleSpawn,
 		eCircularFFA,

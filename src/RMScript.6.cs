@@ -344,8 +344,8 @@ public partial class RMScript : RandomMap {
 		return Units;
 	}
 	/// <summary>
-	/// Asking for General returns only units marked General. Any other kind returns units marked
-	/// with that kind or with Both, so Both units never appear in the General list.
+	/// Asking for None returns only units marked None. Any other kind returns units marked
+	/// with that kind or with Both, so Both units never appear in the None list.
 	/// </summary>
 	public List<string> UtilsCH_GetMilitaryByAttackType(int PlayerID, UnitAttackInfo AttackInfo)
 	{
@@ -366,9 +366,9 @@ public partial class RMScript : RandomMap {
 
 		foreach(UnitTechInfo unit in m_MILITARY_UNITS[civArrayIndex])
 		{
-			if(AttackInfo == UnitAttackInfo.General)
+			if(AttackInfo == UnitAttackInfo.None)
 			{
-				if(unit.Attack == UnitAttackInfo.General)
+				if(unit.Attack == UnitAttackInfo.None)
 				{
 					string pUnitName = civPrefix + unit.UnitType;
 					Units.Add(pUnitName);

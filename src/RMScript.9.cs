@@ -247,25 +247,25 @@ public partial class RMScript : RandomMap
 
         switch (settingMapSize)
         {
-            case (int)mapLoaderMapSize.SMALL:
+            case (int)mapSize.eSmallMap:
                 forestNumber = 8 + playersOnLargerTeam * 2;
                 forestSize = 1200;
                 forestStragglerTrees = 10;
                 break;
 
-            case (int)mapLoaderMapSize.MEDIUM:
+            case (int)mapSize.eMediumMap:
                 forestNumber = 10 + playersOnLargerTeam * 3;
                 forestSize = 1500;
                 forestStragglerTrees = 15;
                 break;
 
-            case (int)mapLoaderMapSize.LARGE:
+            case (int)mapSize.eLargeMap:
                 forestNumber = 14 + playersOnLargerTeam * 3;
                 forestSize = 1600;
                 forestStragglerTrees = 20;
                 break;
 
-            case (int)mapLoaderMapSize.HUGE:
+            case (int)mapSize.eHugeMap:
                 forestNumber = 18 + playersOnLargerTeam * 3;
                 forestSize = 1800;
                 forestStragglerTrees = 25;

@@ -368,7 +368,12 @@ public partial class RMScript : RandomMap {
 	private void CreatePlayerAreas(Class playerAreaClass, int tiles, bool debug) {
 		CreatePlayerAreas(playerAreaClass, tiles, debug, true);
 	}
-	private void CreatePlayerAreas(Class playerAreaClass, int tiles) {
+	private void CreatePlayerAreas(Class playerAreaClass, int tiles = 100) {
 		CreatePlayerAreas(playerAreaClass, tiles, false);
+	}
+	private Dictionary<string, List<Constraint>> mQuestTargetConstraints = new Dictionary<string, List<Constraint>>();
+	private Dictionary<string, bool> mQuestTargetPlaceAtCenter = new Dictionary<string, bool>();
+	private void SetQuestTargetPlaceAtCenter(string areaName, bool placeAtCenter) {
+		mQuestTargetPlaceAtCenter[areaName] = placeAtCenter;
 	}
 }

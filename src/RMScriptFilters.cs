@@ -28,7 +28,7 @@ public partial class RMScript : RandomMap
 		return trigger;
 	}
 
-	public int UtilsVC_SetKillTownCenterVillagerVictoryTrigger(bool bSetVictory, string strEndingProtip, int nTeamVictorIdx, string strQuestVarName, string strQuestObjectiveName, int nQuestID, List<GlobalChallengeQuest> challengeQuestList) {		
+	public int UtilsVC_SetKillTownCenterVillagerVictoryTrigger(bool bSetVictory, string strEndingProtip, int nTeamVictorIdx, string strQuestVarName, string strQuestObjectiveName, int nQuestID, List<GlobalChallengeQuest> challengeQuestList = null) {		
 		int trigger = RandomMap.CreateTrigger("UtilsVC_KILLTOWNCENTERVILLAGERVICTORYTRIGGER_" + m_CurrentVCTriggerIndex);
 		
 		for (int playerIdx = 1; playerIdx < cNumberPlayers; playerIdx++) {
@@ -74,7 +74,7 @@ public partial class RMScript : RandomMap
 		return trigger;
 	}
 	
-	public int UtilsVC_SetWonderVictoryTrigger(bool bSetVictory, string strEndingProtip, int nTeamVictorIdx, int nPlayerIdx, string strQuestVarName, string strQuestObjectiveName, int nQuestID, List<GlobalChallengeQuest> challengeQuestList, List<int> globalTriggerIDList) {				
+	public int UtilsVC_SetWonderVictoryTrigger(bool bSetVictory, string strEndingProtip, int nTeamVictorIdx, int nPlayerIdx, string strQuestVarName, string strQuestObjectiveName, int nQuestID, List<GlobalChallengeQuest> challengeQuestList = null, List<int> globalTriggerIDList = null) {				
 		int trigger = RandomMap.CreateTrigger("UtilsVC_WONDERTRIGGER_" + m_CurrentVCTriggerIndex); 
 		
 		int team = RandomMap.GetPlayerTeam(nPlayerIdx);

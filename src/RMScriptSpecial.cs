@@ -28,7 +28,7 @@ public partial class RMScript : RandomMap
 		return trigger;
 	}
 
-	public int UtilsCT_ModifyUnitHealth(int nPlayerID, string strUnitType, float nAdjustment, float nDelay) {
+	public int UtilsCT_ModifyUnitHealth(int nPlayerID, string strUnitType, float nAdjustment, float nDelay = 0.0f) {
 		List<string> unitList = new List<string>();
 		unitList.Add(strUnitType);
 		return UtilsCT_ModifyUnitHealth(nPlayerID, unitList, nAdjustment, nDelay, -1, null, null, -1);
@@ -158,7 +158,7 @@ public partial class RMScript : RandomMap
 	public int UtilsCT_ModifyUnitDPSVsShips(int nPlayerID, List<string> UnitList, float nVS_SHP, bool isMelee) {
 		int trigger = CreateTrigger("UtilsCT_UNITDPS_P" + nPlayerID + "_" + m_CurrentCTTriggerIndex, true, true);		
 		foreach (string unitType in UnitList) { 
-			TriggerEffect_ModifyProtounit(nPlayerID, unitType, (isMelee ? ModifyProtoUnitFields.HandBonusVsAbstractShip : ModifyProtoUnitFields.RangedBonusVsAbstractShip), nVS_SHP);
+			TriggerEffect_ModifyProtounit(nPlayerID, unitType, (isMelee ? ModifyProtoUnitFields.HandBonusVsShip : ModifyProtoUnitFields.RangedBonusVsShip), nVS_SHP);
 		}
 		m_CurrentCTTriggerIndex++;
 		return trigger;
@@ -177,7 +177,7 @@ public partial class RMScript : RandomMap
 		RandomMap.SetTriggerRunImmediately(true);
 
 		foreach (string unitType in UnitList) { 
-			TriggerEffect_ModifyProtounit(nPlayerID, unitType, (isMelee ? ModifyProtoUnitFields.HandBonusVsClassVillager : ModifyProtoUnitFields.RangedBonusVsClassVillager), nVS_VIL);
+			TriggerEffect_ModifyProtounit(nPlayerID, unitType, (isMelee ? ModifyProtoUnitFields.HandBonusVsAbstractVillager : ModifyProtoUnitFields.RangedBonusVsAbstractVillager), nVS_VIL);
 		}
 		m_CurrentCTTriggerIndex++;
 		return trigger;

@@ -602,7 +602,7 @@ public partial class RMScript : RandomMap
   private void placeMapPlayersTeutoburgForest(ePlayerFormations settingFormation, int settingMapSize)
   {
     placeMapPlayersLinear(0.5f, 0.5f, 0.25f, 0.0f, 0.3f, 0.2f, 0.0f, 0.0f);
-    placeStartingGroupings();
+    PlaceStartingUnits();
     createStartingResourceConstraints(7f, cStartingResourcesGoldVsStone);
   }
 

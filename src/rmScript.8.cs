@@ -149,8 +149,8 @@ public partial class RMScript : RandomMap {
 
 		// Starting Forests
         SetStatusText("", 0.40f);
-		RandomMap.InfluenceSegment forestCenter = new InfluenceSegment(0.35f, 0.0f, 0.35f, 1.0f);
-		RandomMap.InfluenceSegment forestCenter2 = new InfluenceSegment(0.65f, 0.0f, 0.65f, 1.0f);
+		InfluenceSegment forestCenter = new InfluenceSegment(0.35f, 0.0f, 0.35f, 1.0f);
+		InfluenceSegment forestCenter2 = new InfluenceSegment(0.65f, 0.0f, 0.65f, 1.0f);
 	    List<InfluenceSegment> starterForestNorthEast = new List<InfluenceSegment>();
 		starterForestNorthEast.Add(forestCenter);
 		starterForestNorthEast.Add(forestCenter2);
