@@ -140,7 +140,7 @@ public partial class RMScript : RandomMap
 
         RandomMap.SetStatusText("", 0.3f);
         placeMapPlayersMarshlands(settingFormation, settingMapSize, gameMode);
-        for (int playerLocID = 0; playerLocID < (cNumberNonSpectatorPlayers + 1); playerLocID++)
+        for (int playerLocID = 1; playerLocID < (cNumberNonSpectatorPlayers + 1); playerLocID++)
         {
             ObjectDef extraStartingVillagers = new ObjectDef("two extra starting villagers" + playerLocID);
 

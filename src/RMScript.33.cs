@@ -306,7 +306,7 @@ public partial class RMScript : RandomMap
         }
 
         ////Create forests on the map
-        int forestCount = this.mapSizeArray[settingMapSize] / (18 / settingMapSize);
+        int forestCount = this.mapSizeArray[settingMapSize] / (18 - settingMapSize);
         createForest(forestConstraintsRules, "forest", forestCount, AreaTilesToFraction(200 + 25 * settingMapSize), AreaTilesToFraction(350 + 30 * settingMapSize), 
             this.forestType, 1.0f,
             0, 0, 2, 4, 4, 8, 0.5f);

@@ -16,6 +16,7 @@ public partial class RMScript : RandomMap
 			Constraint goldVsstone = new TypeDistanceConstraint("gold v stone", "MineGold", 6.0f);
 			Constraint forestAvoidDeers = new TypeDistanceConstraint("forest avoid deers", "huntable", 12.0f);
 
+			placeMapPlayersHillFort(settingFormation, settingMapSize, gameMode);
 			for (int p = 1; p <= cNumberNonSpectatorPlayers; p++)
 			{
 				Area pArea = new Area("player areas" + p);
@@ -64,7 +65,6 @@ public partial class RMScript : RandomMap
 
 			///
 			/// Placement of Players, and all their distance needs should go here
-			placeMapPlayersHillFort(settingFormation, settingMapSize, gameMode);
 
 			///
 			/// Initial forests

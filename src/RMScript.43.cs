@@ -1,5 +1,40 @@
 public partial class RMScript : RandomMap
 {
+    //1 the map loader's start, which the engine calls to generate the map chosen in the lobby
+    public void GenerateMap()
+    {
+        RMScript.mapLoaderSettings settings = new RMScript.mapLoaderSettings(cNumberSkirmishTeams, cNumberSkirmishPlayerSlotsPerTeam);
+        this.getMapLoaderSettings(settings);
+        RMScript.mapLoaderMapTypes settingMapType = (RMScript.mapLoaderMapTypes)settings.settingMapType;
+        this.isMapSkirmish = true;
+        this.setMapSizeArray(settingMapType);
+        RandomMap.SetMapSize((float)this.mapSizeArray[settings.settingMapSize], (float)this.mapSizeArray[settings.settingMapSize]);
+        this.setMapTerrain(settingMapType);
+        this.mapResourcesTable = this.getMapResourcesTable(settingMapType);
+        this.setMapTypeMapLoader(settingMapType, this.mapResourcesTable, settings.settingStartingResources, settings.settingMapResources, settings.settingFormation, settings.settingMapSize, (RMScript.mapLoaderGameModeTypes)settings.settingGameMode);
+        this.PlaceExternalObjects(this.mQuestTargetClass, cQuestTargetConstraintDist);
+        this.setMapReveal((RMScript.mapRevealOptions)settings.settingMapReveal);
+        switch ((RMScript.mapLoaderVictoryConditions)settings.settingVictoryCondition)
+        {
+            case RMScript.mapLoaderVictoryConditions.eVictoryTownHallsDestroyed:
+                this.setTownCenterVictorySettings(settings, constSkirmishQuestTownCenterVictoryID);
+                break;
+            case RMScript.mapLoaderVictoryConditions.eVictoryWonder:
+                this.setWonderVictorySettings(settings, constSkirmishQuestWonderVictoryID);
+                break;
+            default:
+                this.setAllUnitsVictorySettings(settings, constSkirmishQuestKillAllVictoryID);
+                break;
+        }
+        this.unlockTechsAndBuffAI(settings);
+        for (int index = 1; index < this.cNumberPlayers; ++index)
+        {
+            if (!RandomMap.IsPlayerSpectator(index))
+                this.UtilsCH_SetAgeCap(index, settings.settingAgeCap + 2);
+        }
+        this.StartAIResignManager();
+    }
+
     //2
     private void createTriggersForRandomNumbers(int playerID, RMScript.mapLoaderAISettings ai)
     {
@@ -93,6 +128,7 @@ public partial class RMScript : RandomMap
         int num = 0;
         for (int index1 = 0; index1 < settings.settingNumTeams; ++index1)
         {
+            num = 0;
             for (int index2 = 0; index2 < settings.settingNumPlayersPerTeam; ++index2)
             {
                 settings.aiSettings[index1, index2].settingAIName = RandomMap.VariableGet(string.Format("T{0}AI{1}Name", (object)(index1 + 1), (object)(num + 1)), "invalid");
@@ -571,6 +607,59 @@ public partial class RMScript : RandomMap
             case RMScript.mapLoaderMapTypes.eGrasslandsMapType:
                 this.createGrasslandsMapShort(settingMapType, mapResourcesTable, settingStartingResources, settingMapResources, settingFormation, settingMapSize, settingGameMode);
                 break;
+        }
+    }
+
+    //5 the resources table of each map type, whose columns follow mapResourceTypes
+    private int[,] getMapResourcesTable(RMScript.mapLoaderMapTypes settingMapType)
+    {
+        switch (settingMapType)
+        {
+            case RMScript.mapLoaderMapTypes.eOasisMapType: return this.oasisMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eCoastalMapType: return this.coastalMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eBlackForestMapType: return this.blackForestMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eEqualFootingMapType: return this.baselineMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eBigIslandMapType: return this.bigIslandMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eDuelingIslandsMapType: return this.navalMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eTreasureIslandMapType: return this.treasureIslandMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eShelteredPassMapType: return this.shelteredPassMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eMountainCrossingMapType: return this.xMountainMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eKingOfTheHillMapType: return this.kothMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eBanditCanyonMapType: return this.canyonMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eArabiaMapType: return this.arabiaMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eWoodlandMazeMapType: return this.mazeMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eWetlandsMapType: return this.wetlandsMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eFertileValleyMapType: return this.fertileValleyMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eGoldRushMapType: return this.goldRushMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eNoMansLandMapType: return this.noMansLandMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eResourceWarMapType: return this.resourceWarMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eSwampPassMapType: return this.swampMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eHighlandsMapType: return this.highlandsMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eGreatLakeMapType: return this.greatLakeMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eMarshlandsMapType: return this.marshlandsMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.ePersianQuarriesMapType: return this.persianQuarriesMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eWildwoodsMapType: return this.wildwoodsMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eBabylonianBasinMapType: return this.babylonianBasinMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eSavannahMapType: return this.savannahMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eNewInlandMapType: return this.newInlandMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eTwizzletopMountainMapType: return this.twizzletopMountainMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eLowlandGrovesMapType: return this.lowlandGrovesMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eWateringHoleMapType: return this.wateringHoleMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eGhostLakeMapType: return this.ghostLakeMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eTundraMapType: return this.tundraMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eTinyMapType: return this.tinyMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eConnectedRiversMapType: return this.connectedRiversMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eAcropolisMapType: return this.acropolisMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eBanditHideoutMapType: return this.banditHideoutMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eCampLagoonMapType: return this.campLagoonMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eFourLakesMapType: return this.fourLakesMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eHillFortMapType: return this.hillFortMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eOverpassMapType: return this.overpassMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eRiverNileMapType: return this.riverNileMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eSpiralValleyMapType: return this.spiralValleyMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eTeutoburgForestMapType: return this.teutoburgForestMapResourcesTable;
+            case RMScript.mapLoaderMapTypes.eGrasslandsMapType: return this.grasslandsMapResourcesTable;
+            default: return this.mapResourcesTable;
         }
     }
 }

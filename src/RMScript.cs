@@ -366,7 +366,7 @@ public partial class RMScript : RandomMap {
 		}
 	}
 	private void CreatePlayerAreas(Class playerAreaClass, int tiles, bool debug) {
-		CreatePlayerAreas(playerAreaClass, tiles, debug, true);
+		CreatePlayerAreas(playerAreaClass, tiles, debug, false);
 	}
 	private void CreatePlayerAreas(Class playerAreaClass, int tiles = 100) {
 		CreatePlayerAreas(playerAreaClass, tiles, false);

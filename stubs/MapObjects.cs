@@ -116,6 +116,7 @@ public class ObjectDef {
 	protected int Place(string kind, int player, float x, float z, int count, string area) {
 		PlacementRecord p = new PlacementRecord { Kind = kind, Name = Name, Player = player, Count = count, Area = area };
 		p.Units.AddRange(Units);
+		p.Constraints.AddRange(Constraints.Where(c => c != null).Select(c => c.Name));
 		p.X = x < 0f ? RandomMap.RandFloat(0f, 1f) : x;
 		p.Z = z < 0f ? RandomMap.RandFloat(0f, 1f) : z;
 		for (int i = 0; i < count * Units.Count; i++) {
@@ -128,13 +129,18 @@ public class ObjectDef {
 	public int PlaceAtLoc(int player, float x, float z, int count = 1) {
 		return Place("object", player, x, z, count, null);
 	}
-	public int PlaceInArea(int player, Area area, int count = 1) {
+	// PlaceInArea places anywhere in the area, PlaceAtAreaLoc at the area's location.
+	protected int PlaceIn(string kind, int player, Area area, int count, bool atLocation) {
 		float x = 0f, z = 0f;
 		area.GetLocation(ref x, ref z);
-		return Place("object", player, x, z, count, area.Record.Name);
+		float radius = atLocation ? 0f : (float)System.Math.Sqrt(area.Record.MaxSize / System.Math.PI);
+		return Place(kind, player, x + RandomMap.RandFloat(-radius, radius), z + RandomMap.RandFloat(-radius, radius), count, area.Record.Name);
+	}
+	public int PlaceInArea(int player, Area area, int count = 1) {
+		return PlaceIn("object", player, area, count, false);
 	}
 	public int PlaceAtAreaLoc(int player, Area area, int count = 1) {
-		return PlaceInArea(player, area, count);
+		return PlaceIn("object", player, area, count, true);
 	}
 	public void PlacePerPlayer(bool atPlayerLoc, int count) {
 		for (int i = 1; i <= EngineHost.Players.Count; i++) {
@@ -167,12 +173,10 @@ public class Grouping : ObjectDef {
 		return Place("grouping", player, x, z, count, null);
 	}
 	public new int PlaceInArea(int player, Area area, int count = 1) {
-		float x = 0f, z = 0f;
-		area.GetLocation(ref x, ref z);
-		return Place("grouping", player, x, z, count, area.Record.Name);
+		return PlaceIn("grouping", player, area, count, false);
 	}
 	public new int PlaceAtAreaLoc(int player, Area area, int count = 1) {
-		return PlaceInArea(player, area, count);
+		return PlaceIn("grouping", player, area, count, true);
 	}
 }
 

@@ -43,6 +43,7 @@ public static class EngineHost {
 	internal static float SectionFrom;
 	internal static float SectionTo = 1f;
 	internal static Dictionary<string, Area> AreasByName = new Dictionary<string, Area>();
+	internal static Dictionary<int, float[]> UnitPositions = new Dictionary<int, float[]>();
 
 	// Sets up the next script: players 1..n in order (player 0, nature, is added by the engine),
 	// the lobby values that VariableGet reads, and the seed of RandInt and RandFloat.
@@ -58,6 +59,7 @@ public static class EngineHost {
 		SectionFrom = 0f;
 		SectionTo = 1f;
 		AreasByName = new Dictionary<string, Area>();
+		UnitPositions = new Dictionary<int, float[]>();
 		Record.MapSizeX = Record.MapSizeZ = 400f;
 	}
 
@@ -71,8 +73,6 @@ public static class EngineHost {
 		UnitPositions[id] = new float[] { x, z };
 		return id;
 	}
-
-	internal static Dictionary<int, float[]> UnitPositions = new Dictionary<int, float[]>();
 }
 
 public class RandomMap {
@@ -133,12 +133,11 @@ public class RandomMap {
 		PlayerSetup p = EngineHost.Player(player);
 		return p != null && p.Spectator;
 	}
+	// The non-spectator players of a team, or of all teams one team after another when team < 0.
 	static IEnumerable<int> PlayersOnTeam(int team) {
-		for (int i = 1; i <= EngineHost.Players.Count; i++) {
-			if (!EngineHost.Players[i - 1].Spectator && (team < 0 || EngineHost.Players[i - 1].Team == team)) {
-				yield return i;
-			}
-		}
+		return Enumerable.Range(1, EngineHost.Players.Count)
+			.Where(i => !EngineHost.Players[i - 1].Spectator && (team < 0 || EngineHost.Players[i - 1].Team == team))
+			.OrderBy(i => EngineHost.Players[i - 1].Team);
 	}
 	public static int GetNumberPlayersOnTeam(int team) {
 		return PlayersOnTeam(team).Count();

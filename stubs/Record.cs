@@ -38,6 +38,7 @@ public class PlacementRecord {
 	public string Kind;
 	public string Name;
 	public List<string> Units = new List<string>();
+	public List<string> Constraints = new List<string>();
 	public int Player;
 	public int Count;
 	public float X = -1f;
