@@ -134,7 +134,9 @@ public class ObjectDef {
 		float x = 0f, z = 0f;
 		area.GetLocation(ref x, ref z);
 		float radius = atLocation ? 0f : (float)System.Math.Sqrt(area.Record.MaxSize / System.Math.PI);
-		return Place(kind, player, x + RandomMap.RandFloat(-radius, radius), z + RandomMap.RandFloat(-radius, radius), count, area.Record.Name);
+		x = System.Math.Clamp(x + RandomMap.RandFloat(-radius, radius), 0f, 1f);
+		z = System.Math.Clamp(z + RandomMap.RandFloat(-radius, radius), 0f, 1f);
+		return Place(kind, player, x, z, count, area.Record.Name);
 	}
 	public int PlaceInArea(int player, Area area, int count = 1) {
 		return PlaceIn("object", player, area, count, false);

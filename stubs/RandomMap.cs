@@ -31,7 +31,7 @@ public class ExternalObject {
 }
 
 public static class EngineHost {
-	public const float MetersPerTile = 2f;
+	public const float MetersPerTile = 1f;
 	public static List<PlayerSetup> Players = new List<PlayerSetup>();
 	public static Dictionary<string, string> Lobby = new Dictionary<string, string>();
 	public static List<ExternalObject> ExternalObjects = new List<ExternalObject>();
