@@ -295,7 +295,7 @@ public partial class RMScript:RandomMap
         m_eTOD = (int)eTODList[todIndex];
       }
       else
-        m_eTOD = RandomMap.RandInt(1, 4);
+        m_eTOD = RandomMap.RandInt(0, 3);
       RandomMap.Info("SetTimeOfDay Setting random time of day " + m_eTOD);
     }
     switch ((timeOfDay) m_eTOD) // Type cast, since m_eTOD is int

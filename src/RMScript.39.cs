@@ -546,7 +546,7 @@ public partial class RMScript : RandomMap
     public void TriggerEffect_SetObscuredUnits(string strBoolObscured)
     {
         RandomMap.AddTriggerEffect("SetObsuredUnits");
-        RandomMap.SetTriggerEffectParam("IdleProc", strBoolObscured, false);
+        RandomMap.SetTriggerEffectParam("Obscured", strBoolObscured, false);
     }
 
     public void TriggerEffect_StopCurrentControlActions(int unitID)

@@ -368,7 +368,7 @@ public partial class RMScript : RandomMap
         int TechUnitCollectionSize;
 
         List<string> LstCivTechs = new List<string>();
-        FactorySubType FactorySubTypeFound = m_MILITARY_FACTORIES[CivIndex][(int)SubType].UnitProductionType;
+        FactorySubType FactorySubTypeFound = m_MILITARY_FACTORIES[CivIndex].Find(f => f.SubType == SubType).UnitProductionType;
         // All unit TechInfo's are keyed by SubType so much match up!
         foreach (UnitTechInfo LocalTech in m_MILITARY_UNITS[CivIndex])
         {
@@ -432,7 +432,7 @@ public partial class RMScript : RandomMap
             RandomMap.Info("UtilsCH Core_EnableFactoryAndUnits: m_MILITARY_FACTORIES has no valid entry for CivArrayIndex[" + CivArrayIndex + "]");
             return "INVALID";
         }
-        return (m_CivPrefixArray[CivArrayIndex] + m_MILITARY_FACTORIES[CivArrayIndex][(int)SubType].FactoryType);
+        return (m_CivPrefixArray[CivArrayIndex] + m_MILITARY_FACTORIES[CivArrayIndex].Find(f => f.SubType == SubType).FactoryType);
     }
     #endregion // RM Script Event Helper Functions
 

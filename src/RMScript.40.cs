@@ -519,7 +519,7 @@ public partial class RMScript : RandomMap {
 	  }
 
 	  public void TriggerEffect_PlayerDestroyAllUnits( int playerID ) {
-		AddTriggerEffect( "Player Destroy All Buildings" );
+		AddTriggerEffect( "Player Destroy All Units" );
 		SetTriggerEffectParamInt( "Player", playerID );
 	  }
 

@@ -297,8 +297,8 @@ public partial class RMScript : RandomMap
     /// <summary>
     /// Creates one trigger that unforbids the factory of the given subtype and every unit that
     /// factory produces up to AgeCap. For example, with AgeCap 2 a unit whose MinAge is 3 stays
-    /// forbidden. The factory row is read at position (int)SubType, so each civ's
-    /// m_MILITARY_FACTORIES list must be ordered by FactorySubType. A negative CivArrayIndex is
+    /// forbidden. The factory row is the first row of that subtype in the civ's
+    /// m_MILITARY_FACTORIES list. A negative CivArrayIndex is
     /// resolved from the player's civ, and the index advances only when the trigger is actually
     /// built.
     /// </summary>
@@ -341,7 +341,7 @@ public partial class RMScript : RandomMap
         TriggerEffect_UnforbidAndEnableUnit(PlayerID, unit);
         // The factory row records which unit subtype it produces. That subtype, not SubType
         // itself, is used to pick the units below.
-        FactorySubType production = m_MILITARY_FACTORIES[CivArrayIndex][(int)SubType].UnitProductionType;
+        FactorySubType production = m_MILITARY_FACTORIES[CivArrayIndex].Find(f => f.SubType == SubType).UnitProductionType;
 
         // Enable units which are produced by the factory also
         foreach (UnitTechInfo item in m_MILITARY_UNITS[CivArrayIndex])

@@ -370,6 +370,7 @@ public partial class RMScript : RandomMap
 		if (m_TODStarted) {
 			return;
 		}
+		m_TODStarted = true;
 		
 		if (nStartingTOD <= 0) {
 			nStartingTOD = RandomMap.RandInt(1, 4);
