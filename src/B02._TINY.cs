@@ -332,7 +332,7 @@ public partial class RMScript : RandomMap {
 		//Generate Quadrant placed mines
 		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), delegate(float xDir, float zDir, int index, int count)
 		{
-			createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), 2, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
+			createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
 		});
 		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), delegate(float xDir, float zDir, int index, int count)
 		{
