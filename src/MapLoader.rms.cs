@@ -469,7 +469,7 @@ public partial class RMScript : RandomMap {
         RandomMap.SetStatusText("", 0.8f);
         createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
         createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
-        createStragglerTrees(stragglerTreeConstraints, "straggler tree", mapResourcesTable[settingMapResources, 0], 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
         createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 6, 0f, 0.5f, 0.5f, 0.5f);
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createShoreFish(shoreFishConstraints, "shore fish " + index, count, 0f, 0.5f, 0.5f + xDir * 0.25f, 0.5f + zDir * 0.25f);
