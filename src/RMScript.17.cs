@@ -333,7 +333,7 @@ public partial class RMScript : RandomMap
          {
             RandomMap.PlacePlayer(2, 0.5f, 0.145f);
          }
-         else 
+         if(GetNumberPlayersOnTeam(0) != 1 || GetNumberPlayersOnTeam(1) != 1)
          {
             placeMapPlayersLinear(0.5f, 0.5f, 0.0f, 0.38f, 0.4f, 0.0f, 0.0f, 0.0f);
          }
