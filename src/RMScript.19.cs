@@ -593,6 +593,7 @@ public partial class RMScript : RandomMap
 			cAreaConstraintDangerous2,
 			cTerrainLandConstraint1,
 			cClassPlayersConstraint1,
+			cBoxVsEdge,
 			mAvoidAll,
 			mAvoidWater,
 			mDangerousVsDangerous,
