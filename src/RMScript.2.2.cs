@@ -209,7 +209,7 @@ public partial class RMScript : RandomMap
 
         // Record location of player islands
         List<Vector> foundLocations = new List<Vector>();
-        for (int i = 0; i < cNumberPlayers; i++)
+        for (int i = 1; i < cNumberPlayers; i++)
         {
             if(IsPlayerSpectator(i) == true)
             {
