@@ -66,11 +66,11 @@ public partial class RMScript : RandomMap
 			if (randForestPosition == 1) {
 				tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID) + RandomMap.XMetersToFraction(cAvoidHillDist), RandomMap.PlayerLocZFraction(playerID));
             } else if (randForestPosition == 2) {
-              tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID), RandomMap.PlayerLocZFraction(playerID) - RandomMap.XMetersToFraction(cAvoidHillDist));
+              tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID), RandomMap.PlayerLocZFraction(playerID) - RandomMap.ZMetersToFraction(cAvoidHillDist));
             } else if (randForestPosition == 3) {
               tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID) - RandomMap.XMetersToFraction(cAvoidHillDist), RandomMap.PlayerLocZFraction(playerID));
             } else {
-              tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID), RandomMap.PlayerLocZFraction(playerID) + RandomMap.XMetersToFraction(cAvoidHillDist));
+              tinyPlayerForest.SetLocation(RandomMap.PlayerLocXFraction(playerID), RandomMap.PlayerLocZFraction(playerID) + RandomMap.ZMetersToFraction(cAvoidHillDist));
             }
 			tinyPlayerForest.SetCoherence(0.75f);
 			tinyPlayerForest.SetForestType(forestType);
