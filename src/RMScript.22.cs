@@ -546,6 +546,7 @@ public partial class RMScript : RandomMap
 		mCloserSpawnBerries.AddConstraint(mBerriesAvoidWater);
 		mCloserSpawnBerries.AddConstraint(mBerriesAvoidGold);
 		mCloserSpawnBerries.AddConstraint(mBerriesAvoidStone);
+		mCloserSpawnBerries.PlacePerPlayer(false, 1);
 		
 		// far berries
 		for (int i = 1; i <= 2; i++)
