@@ -236,7 +236,7 @@ public partial class RMScript : RandomMap
 
         // Lets build many ponds around the map and fish them
         Class mClassPondBoxes = new Class("pond boxes class");
-        Constraint mPondNorth = new BoxConstraint("north pond box", 1.0f, 1.0f, 0.775f, 0.775f);
+        Constraint mPondNorth = new BoxConstraint("north pond box", 0.775f, 0.775f, 1.0f, 1.0f);
         Area mAreaNorthPond = new Area("north pond box");
         mAreaNorthPond.SetSize(0.25f, 0.25f);
         mAreaNorthPond.SetLocation(1.0f, 1.0f);
@@ -244,7 +244,7 @@ public partial class RMScript : RandomMap
         mAreaNorthPond.AddToClass(mClassPondBoxes);
         mAreaNorthPond.Build();
 
-        Constraint mPondEast = new BoxConstraint("east pond box", 1.0f, 0.0f, 0.775f, 0.225f);
+        Constraint mPondEast = new BoxConstraint("east pond box", 0.775f, 0.0f, 1.0f, 0.225f);
         Area mAreaEastPond = new Area("east pond box");
         mAreaEastPond.SetSize(0.25f, 0.25f);
         mAreaEastPond.SetLocation(1.0f, 0.0f);
@@ -260,7 +260,7 @@ public partial class RMScript : RandomMap
         mAreaSouthPond.AddToClass(mClassPondBoxes);
         mAreaSouthPond.Build();
 
-        Constraint mPondWest = new BoxConstraint("west pond box", 0.0f, 1.0f, 0.225f, 0.775f);
+        Constraint mPondWest = new BoxConstraint("west pond box", 0.0f, 0.775f, 0.225f, 1.0f);
         Area mAreaWestPond = new Area("west pond box");
         mAreaWestPond.SetSize(0.25f, 0.25f);
         mAreaWestPond.SetLocation(0.0f, 1.0f);
