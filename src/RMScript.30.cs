@@ -353,8 +353,8 @@ public partial class RMScript : RandomMap
             float bottomRiverStartY = 0.03f;
             float topRiverEndX = 0.0f;
             float topRiverEndY = 0.97f;
-            float bottomRiverEndX = 0.97f;
-            float bottomRiverEndY = 1.0f;
+            float bottomRiverEndX = 1.0f;
+            float bottomRiverEndY = 0.97f;
 
             List<InfluenceSegment> topRiverIS = new List<InfluenceSegment>();
             topRiverIS.Add(new InfluenceSegment(topRiverStartX, topRiverStartY, bottomRiverStartX, bottomRiverStartY));
@@ -731,7 +731,7 @@ public partial class RMScript : RandomMap
                 1f - XMetersToFraction(5),
                 0.75f, 0f, 0f);
         }
-        if (GetFirstPlayerOnTeam(1) != -1)
+        else if (GetFirstPlayerOnTeam(1) != -1)
         {
             SetPlacementTeam(1);
             PlacePlayersLine(
