@@ -261,7 +261,7 @@ public partial class RMScript : RandomMap
     objectDef5.AddConstraint(distanceConstraint20);
     objectDef5.AddConstraint(distanceConstraint21);
     objectDef5.AddConstraint(distanceConstraint23);
-    objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, this.cNumberNonSpectatorPlayers + 2);
+    objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, 2);
     ObjectDef objectDef6 = new ObjectDef("far spawn gold mines team 2");
     objectDef6.AddItem("MineGold", 1, 1f);
     objectDef6.SetMinDistance(RandomMap.XFractionToMeters(0.0f));
