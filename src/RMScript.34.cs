@@ -148,7 +148,7 @@ public partial class RMScript : RandomMap
       southEastForestConstraint = constraintLeft;
    }
    createWaterFish(waterFishConstraintArray, "SouthEast Fish", 3, 0.0f, 0.2f, 0.5f, 0.05f);
-    createForest(lakeForestConstraintArray, "SouthEast forest", 5, AreaTilesToFraction(75 + 15*settingMapSize), AreaTilesToFraction(75 + 10*settingMapSize), forestType, 0.8f, 0.0f, 0.0f, 3, 4, 4.0f, 8.0f, 0.25f, 10);
+    createForest(lakeForestConstraintArray, "SouthEast forest", 5, AreaTilesToFraction(75 + 10*settingMapSize), AreaTilesToFraction(75 + 15*settingMapSize), forestType, 0.8f, 0.0f, 0.0f, 3, 4, 4.0f, 8.0f, 0.25f, 10);
    lakeForestConstraintArray.Remove(southEastForestConstraint);
       createWaterType(null, "NorthWest Water", 1, 0.02f, 0.02f, waterType, -2.0f, 3, 5, 10.0f, 30.0f, 0.4f, 25, 0.5f, 0.95f);
    Area leftWater = RandomMap.FindArea("NorthWest Water0");
