@@ -231,7 +231,7 @@ public partial class RMScript : RandomMap
 			/// Social Gold
 			createGoldMine(socialStartingGoldConstraints, "player 1 side gold", 2, 0.0f, 0.15f, RandomMap.PlayerLocXFraction(RandomMap.GetFirstPlayerOnTeam(0)), RandomMap.PlayerLocZFraction(RandomMap.GetFirstPlayerOnTeam(0)) - RandomMap.ZMetersToFraction(30.0f), mapMineSizes.eMaxMine);
 			createGoldMine(socialStartingGoldConstraints, "player 1 behind gold", 1, 0.0f, 0.1f, 0.05f + RandomMap.XMetersToFraction(20.0f), 0.05f + RandomMap.ZMetersToFraction(20.0f), mapMineSizes.eMaxMine);
-			createGoldMine(socialStartingGoldConstraints, "player 2 behind gold", 1, 0.0f, 0.1f, 0.95f + RandomMap.XMetersToFraction(20.0f), 0.95f + RandomMap.ZMetersToFraction(20.0f), mapMineSizes.eMaxMine);
+			createGoldMine(socialStartingGoldConstraints, "player 2 behind gold", 1, 0.0f, 0.1f, 0.95f - RandomMap.XMetersToFraction(20.0f), 0.95f - RandomMap.ZMetersToFraction(20.0f), mapMineSizes.eMaxMine);
 			createGoldMine(socialStartingGoldConstraints, "player 2 side gold", 2, 0.0f, 0.15f, RandomMap.PlayerLocXFraction(RandomMap.GetFirstPlayerOnTeam(1)), RandomMap.PlayerLocZFraction(RandomMap.GetFirstPlayerOnTeam(1)) + RandomMap.ZMetersToFraction(30.0f), mapMineSizes.eMaxMine);
 
 			// Place far player constraint into social gold constraint
