@@ -230,7 +230,7 @@ public partial class RMScript : RandomMap {
    {
       ObjectDef   bearObject = new ObjectDef(areaName);
       bearObject.AddItem(predatorType, maxNumberPerHerd, 4.0f);
-      bearObject.SetMinDistance(minDistance);
+      bearObject.SetMinDistance(XFractionToMeters(minDistance));
       bearObject.SetMaxDistance(XFractionToMeters(maxDistance));
 
       if(constraints != null) {
@@ -258,7 +258,7 @@ public partial class RMScript : RandomMap {
    {
       ObjectDef   dangerousOrHerdableObject = new ObjectDef(areaName);
       dangerousOrHerdableObject.AddItem(skirmishDangerousOrHerdableType, skirmishSuggestedDangerousOrHerdableNum, 4.0f);
-      dangerousOrHerdableObject.SetMinDistance(minDistance);
+      dangerousOrHerdableObject.SetMinDistance(XFractionToMeters(minDistance));
       dangerousOrHerdableObject.SetMaxDistance(XFractionToMeters(maxDistance));
       dangerousOrHerdableObject.AddToClass(mClassDangerousAndHerdable);
 
