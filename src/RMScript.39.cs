@@ -140,7 +140,7 @@ public partial class RMScript : RandomMap
             InfluenceSegment iSegment_Path = new InfluenceSegment(waypoints[i].xFraction, waypoints[i].zFraction,
                                             waypoints[i + 1].xFraction, waypoints[i + 1].zFraction);
 
-            for (int j = 0; j < pointsPerWaypoint - 1; j++)
+            for (int j = 0; j < pointsPerWaypoint; j++)
             {
                 float fx1, fy1;
                 iSegment_Path.GetPoint(fPointStep * j, out fx1, out fy1);
