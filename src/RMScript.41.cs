@@ -474,7 +474,7 @@ public partial class RMScript : RandomMap
 	private void SetAchievementsAllPersonalities(mapLoaderSettings settings, System.Collections.Generic.List<GlobalChallengeQuest> challengeQuests)
 	{
 		System.Collections.Generic.List<GlobalChallengeQuest> tempChallengeQuests = new System.Collections.Generic.List<GlobalChallengeQuest>();
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < settings.settingAIOpponents; i++)
 		{
 			if (settings.aiSettings[1, i].settingAIID == 0)
 			{
