@@ -198,7 +198,6 @@ public partial class RMScript : RandomMap
       SetAchievementBringItOn(settings, challengeQuests);
       SetAchievementHelpFromFriends(settings, challengeQuests);
       SetAchievementsAllPersonalities(settings, challengeQuestsIndividual);
-      SetAchievementsAllPersonalities(settings, challengeQuests);
       SetAchievementAllVictoryConditions(settings, challengeQuests);
       SetGlobalQuestObjectives(settings, repeatableGlobalQuests);
       
