@@ -637,7 +637,7 @@ public partial class RMScript : RandomMap
 				{"NPC_MercenaryHealer",50},
 				{"NPC_MercenaryDefender",25}
 			},
-			new Dictionary<string,int>{{"Ce_Inf_Longswordsman",15},
+			new Dictionary<string,int>{{"Ce_Inf_LongSwordsman",15},
 				{"Ce_Arc_Slinger",10},
 				{"Ce_Cav_Horseman",20},
 				{"NPC_MercenaryHealer",50},
