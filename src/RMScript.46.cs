@@ -309,6 +309,16 @@ public partial class RMScript : RandomMap
                 MainArea.SetTerrainType("Roman\\RomanCountryForestFloor01_df");
                 AddEdgeDecoration("TreeRomanSycamore", RandInt(1, 2));
             }
+            else if (NoCaseCompare(regionName, "Indian Marsh"))
+            {
+                MainArea.SetTerrainType("Indian\\ForestFloor01_df");
+                AddEdgeDecoration("TreeIndianPalm", RandInt(1, 2));
+            }
+            else if (NoCaseCompare(regionName, "Indian Rocky"))
+            {
+                MainArea.SetTerrainType("Indian\\ForestFloor02_df");
+                AddEdgeDecoration("TreeIndianTeak", RandInt(1, 2));
+            }
             else // Greek Coastal
             {
                 MainArea.SetTerrainType("Greek\\forestfloor11_df");
