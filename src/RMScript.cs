@@ -362,7 +362,7 @@ public partial class RMScript : RandomMap {
 			playerArea.SetWarnFailure(false);
 			playerArea.SetQuest(true);
 			playerArea.Build();
-			SetQuestTargetPlaceAtCenter("Player" + i, true);
+			SetQuestTargetPlaceAtCenter("Player" + (lastCreatedPlayerArea - 1), true);
 		}
 	}
 	private void CreatePlayerAreas(Class playerAreaClass, int tiles, bool debug) {
