@@ -192,16 +192,16 @@ public partial class RMScript : RandomMap
 	public int UtilsCT_ModifyUnitCosts(int nPlayerID, List<string> UnitList, float nGold, float nWood, float nFood, float nStone) {
 		int trigger = CreateTrigger("UtilsCT_UNITCOST_" + m_CurrentCTTriggerIndex, true, true);
 		foreach (string unitType in UnitList) {
-			if (nGold>0) {
+			if (nGold!=0) {
 				TriggerEffect_ModifyProtounit(nPlayerID, unitType, ModifyProtoUnitFields.CostGold, nGold);
 			}
-			if (nWood>0) {
+			if (nWood!=0) {
 				TriggerEffect_ModifyProtounit(nPlayerID, unitType, ModifyProtoUnitFields.CostWood, nWood);
 			}
-			if (nFood>0) {
+			if (nFood!=0) {
 				TriggerEffect_ModifyProtounit(nPlayerID, unitType, ModifyProtoUnitFields.CostFood, nFood);
 			}
-			if (nStone>0) {
+			if (nStone!=0) {
 				TriggerEffect_ModifyProtounit(nPlayerID, unitType, ModifyProtoUnitFields.CostStone, nStone);
 			}
 		}
