@@ -365,7 +365,7 @@ public partial class RMScript : RandomMap
       area3.Build();
       Area area4 = new Area("player hunt terrain2 " + i);
       area4.SetSize(AreaTilesToFraction(80), AreaTilesToFraction(60));
-      area4.SetLocation(zLoc, xLoc);
+      area4.SetLocation(xLoc, zLoc);
       area4.SetTerrainType(selectedData.ForestTerrainTexture);
       area4.SetCoherence(0.6f);
       area4.Build();
