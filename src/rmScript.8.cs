@@ -995,9 +995,9 @@ public partial class RMScript : RandomMap {
 					cliffGroup.AddCliffRamp(0.75f, 0.0125f, 0.125f);
 					cliffGroup.AddCliffRamp(0.8f, 0.0125f, 0.125f);
 				} else {
-					cliffGroup.AddCliffRamp(0.25f, 0.0125f, 0.1885f);
-					cliffGroup.AddCliffRamp(0.75f, 0.0125f, 0.125f);
-					cliffGroup.AddCliffRamp(0.8f, 0.0125f, 0.125f);
+					cliffGroup.AddCliffRamp(0.75f, 0.0125f, 0.1885f);
+					cliffGroup.AddCliffRamp(0.25f, 0.0125f, 0.125f);
+					cliffGroup.AddCliffRamp(0.3f, 0.0125f, 0.125f);
 				}
 			} else {
 				cliffGroup.AddCliffRamp(team == 0 ? 0.55f : 0.05f, 0.0125f, 0.125f);
