@@ -200,7 +200,7 @@ public partial class RMScript : RandomMap
         createDangerousOrHerdables(dangerousHerdableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
             (int)(mapResourceTypes.eDangerousHuntable)), 0.0f, 0.5f, 0.5f,0.5f);
         createStragglerTrees(strayTreeConstraint, "straggler tree",
-            mapResourcesTable[settingMapResources, (int)(mapResourceTypes.eStragglerTree)], 0.0f);
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)(mapResourceTypes.eStragglerTree)), 0.0f);
         createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
             (int)(mapResourceTypes.eBerryTree)), 6, 0.0f, 0.5f, 0.5f, 0.5f);
 
