@@ -14,6 +14,10 @@ static class Host {
 		return Enumerable.Range(0, 8).Select(i => new PlayerSetup(Civs[i], i / 4, i == 0)).ToList();
 	}
 
+	public static List<PlayerSetup> Teams(int first, int second) {
+		return Enumerable.Range(0, first + second).Select(i => new PlayerSetup(Civs[i], i < first ? 0 : 1, i == 0)).ToList();
+	}
+
 	// Each team's slots are numbered from 1, humans included; each AI slot gets its civilization.
 	public static Dictionary<string, string> Lobby(List<PlayerSetup> players, params string[] values) {
 		Dictionary<string, string> lobby = new Dictionary<string, string>();

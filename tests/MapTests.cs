@@ -13,7 +13,7 @@ public class MapTests {
 	[Theory]
 	[MemberData(nameof(LobbyMaps))]
 	public void EveryMapGeneratesAndGivesEachPlayerItsStart(int lobbyIndex) {
-		foreach (List<PlayerSetup> players in new[] { Host.OneVsOne(), Host.FourVsFour() }) {
+		foreach (List<PlayerSetup> players in new[] { Host.OneVsOne(), Host.FourVsFour(), Host.Teams(3, 1) }) {
 			for (int size = 0; size < 4; size++) {
 				for (int resources = 0; resources < 3; resources++) {
 					string setting = "map " + lobbyIndex + ", size " + size + ", resources " + resources + ", " + players.Count + " players";
@@ -38,6 +38,16 @@ public class MapTests {
 		// Arabia's table gives 3 berry bushes a player on low resources and 6 on high.
 		Assert.Equal(6, Host.Generate(Host.OneVsOne(), "Settings-MapTypeDropdown=11", "Settings-MapResourcesDropdown=0").Placements.Where(x => x.Name == "BerryBush").Sum(x => x.Count));
 		Assert.Equal(12, Host.Generate(Host.OneVsOne(), "Settings-MapTypeDropdown=11", "Settings-MapResourcesDropdown=2").Placements.Where(x => x.Name == "BerryBush").Sum(x => x.Count));
+	}
+
+	[Fact]
+	public void PerPlayerResourcesGrowWithThePlayersAndReachEachOfThem() {
+		// Coastal's straggler trees are a per-player row of the table, as on the other maps.
+		int oneVsOne = Host.Generate(Host.OneVsOne(), "Settings-MapTypeDropdown=1").Placements.Single(x => x.Name == "straggler tree").Count;
+		Assert.Equal(4 * oneVsOne, Host.Generate(Host.FourVsFour(), "Settings-MapTypeDropdown=1").Placements.Single(x => x.Name == "straggler tree").Count);
+		// Savannah gives every player its close berry bushes.
+		EngineRecord savannah = Host.Generate(Host.FourVsFour(), "Settings-MapTypeDropdown=25");
+		Assert.Equal(Enumerable.Range(1, 8), savannah.Placements.Where(x => x.Name == "close spawn berry bushes").Select(x => x.Player).OrderBy(p => p));
 	}
 
 	[Fact]
