@@ -330,11 +330,11 @@ public partial class RMScript : RandomMap {
 		RMScript.SetStatusText("", 0.7f);
 		
 		//Generate Quadrant placed mines
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), delegate(float xDir, float zDir, int index, int count)
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), delegate(float xDir, float zDir, int index, int count)
 		{
 			createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
 		});
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), delegate(float xDir, float zDir, int index, int count)
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), delegate(float xDir, float zDir, int index, int count)
 		{
 			createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
 		});
@@ -343,7 +343,7 @@ public partial class RMScript : RandomMap {
 		//Huntables
 		CurrentForestCount=0;
 		forestPlacementFails=0;
-		int	tilesForDeerPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2);
+		int	tilesForDeerPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable);
 		for(int i=0; i<(tilesForDeerPerTeam/2-cNumberNonSpectatorPlayers); i++) {
 			float forestXLoc=RMScript.RandFloat(0,1);
 			float forestZLoc=RMScript.RandFloat(1.0f-forestXLoc, 1);
@@ -368,22 +368,22 @@ public partial class RMScript : RandomMap {
 		}
 		
 		//Predators
-		int	tilesForPredatorsPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3);
+		int	tilesForPredatorsPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator);
 		createPredators(predatorHuntableConstraints, "predator", tilesForPredatorsPerTeam,1,suggestedPredatorNum,0.0f, 0.5f,0.5f,0.5f);
 		
 		//Quadrant stuff
 		//Generate Quadrant Placed Dangerous Huntables
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), delegate(float xDir, float zDir, int index, int count)
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), delegate(float xDir, float zDir, int index, int count)
 		{
 			createDangerousOrHerdables(dangerousHuntableConstraints, string.Format("Dangerous Huntables Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
 		});
 
 		//Stragglers
-		int	tilesForTreesPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0);
+		int	tilesForTreesPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree);
 		createStragglerTrees(stragglerTreeConstraints, "straggler tree", tilesForTreesPerTeam,0.0f,0.5f,0.5f,0.5f);
 		
 		//Berries
-		int	tilesForBerriesPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1);
+		int	tilesForBerriesPerTeam=GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree);
 		createBerryTrees(berryBushConstraints, "BerryBush", tilesForBerriesPerTeam, 4,0.0f, 0.5f,0.5f,0.5f);
 
 		/*Nuggets*/

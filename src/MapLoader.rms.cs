@@ -177,10 +177,10 @@ public partial class RMScript : RandomMap {
         forestConstraints.Add(midCliffsAvoidMidCliffs);
         createForest(forestConstraints, "miniforest", forestCount, RandomMap.AreaTilesToFraction(80 + 25 * settingMapSize), RandomMap.AreaTilesToFraction(100 + 30 * settingMapSize), forestType, 1f, 0f, 0f, 2, 4, 4f, 8f, 0.25f, 10, -1f, -1f, false, 0f, true);
         RandomMap.SetStatusText("", 0.65f);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, RMScript.mapMineSizes.eMaxMine);
         }));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, RMScript.mapMineSizes.eMaxMine);
         }));
         RandomMap.SetStatusText("", 0.8f);
@@ -192,14 +192,14 @@ public partial class RMScript : RandomMap {
                 playerHuntableConstraints.Remove(playerMaxConstraint);
             }
         }
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.175f * zDir);
         }));
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
         RandomMap.SetStatusText("", 0.9f);
-        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
-        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0f, 0.5f, 0.5f, 0.5f);
         createForest(mainForestConstraints, "forest", forestCount, RandomMap.AreaTilesToFraction(25 + 20 * settingMapSize), RandomMap.AreaTilesToFraction(40 + 25 * settingMapSize), forestType, 0.7f, 0f, 0f, 2, 4, 4f, 8f, 0.25f, 10, -1f, -1f, false, 0f, true);
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
         RandomMap.Info("Finished generating Shared Great Lake Map");
@@ -371,7 +371,7 @@ public partial class RMScript : RandomMap {
         river.AddInfluenceSegment(0.8f, 0.5f, 0.89f, 0.52f);
         river.AddInfluenceSegment(0.9f, 0.52f, 1f, 0.48f);
         river.Build();
-        int huntablesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2) / base.cNumberNonSpectatorPlayers;
+        int huntablesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / base.cNumberNonSpectatorPlayers;
         Constraint huntAvoidRiver = new AreaDistanceConstraint("hunt avoid river", river, 8f);
         Constraint huntAvoidTrees = new TypeDistanceConstraint("hunt avoid trees", "tree", cCliffVsCliffDist);
         Constraint hunt1Area = new AreaDistanceConstraint("hunt 1 area", team2Area, 1f);
@@ -415,8 +415,8 @@ public partial class RMScript : RandomMap {
         createForest(forestConstraints, "smallForest", 26, RandomMap.AreaTilesToFraction(100) * base.cNumberNonSpectatorPlayers / 2f, RandomMap.AreaTilesToFraction(100) * base.cNumberNonSpectatorPlayers / 2f, forestType, forestFactor, 0f, 0f, 2, 4, 5f, 20f, 0.15f, 4, -1f, -1f, false, 0f, true);
         RandomMap.SetStatusText("", 0.7f);
         int farGoldPerTeam;
-        farGoldPerTeam = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5) / base.cNumberNonSpectatorPlayers;
-        _ = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7) / base.cNumberNonSpectatorPlayers;
+        farGoldPerTeam = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine) / base.cNumberNonSpectatorPlayers;
+        _ = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine) / base.cNumberNonSpectatorPlayers;
         Constraint minesAvoidHunt = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8f);
         Constraint minesAvoidTrees = new TypeDistanceConstraint("mines avoid trees", "tree", 10f);
         Constraint farMinesTeam1 = new AreaConstraint("far mines team 1", team1Area);
@@ -463,18 +463,18 @@ public partial class RMScript : RandomMap {
         farGoldMinesTeam2.AddConstraint(minesAvoidRiver);
         farGoldMinesTeam2.AddConstraint(goldAvoidGold);
         farGoldMinesTeam2.PlaceAtLoc(0, 0.5f, 0.5f, farGoldPerTeam);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, RMScript.mapMineSizes.eMaxMine);
         }));
         RandomMap.SetStatusText("", 0.8f);
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
-        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
-        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 6, 0f, 0.5f, 0.5f, 0.5f);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 6, 0f, 0.5f, 0.5f, 0.5f);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createShoreFish(shoreFishConstraints, "shore fish " + index, count, 0f, 0.5f, 0.5f + xDir * 0.25f, 0.5f + zDir * 0.25f);
         }));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), new RMScript.QuadrantPlacement((float xDir, float zDir, int index, int count) => {
             createWaterFish(waterFishConstraints, "water fish " + index, count, 0f, 0.5f, 0.5f + xDir * 0.25f, 0.5f + zDir * 0.25f);
         }));
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);

@@ -53,13 +53,13 @@ private void createBaselineMapShort(mapLoaderMapTypes settingMapType, int[,] map
 
 	SetStatusText("",0.7f);
 
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
 		(float xDir, float zDir, int index, int count) => {
 			createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0, 0.2f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
 	);
 	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
 		(float xDir, float zDir, int index, int count) => {
 			createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0, 0.2f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
@@ -67,22 +67,22 @@ private void createBaselineMapShort(mapLoaderMapTypes settingMapType, int[,] map
 
 	SetStatusText("",0.8f);
     	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
 		(float xDir, float zDir, int index, int count) => {
 			createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.225f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir));
 		}
 	);
 
-	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
 		
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable),
 		(float xDir, float zDir, int index, int count) => {
 			createDangerousOrHerdables(_primaryDangerousConstraints, $"Dangerous Quad: {index}", count, 0f, 0.25f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir));
 		}
 	);
 	
-	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0, 0.5f, 0.5f, 0.5f);
-	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0, 0.5f, 0.5f, 0.5f);
+	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0, 0.5f, 0.5f, 0.5f);
+	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0, 0.5f, 0.5f, 0.5f);
 	GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 	
 	Info("Finished generating Equal Footing Map");
@@ -199,13 +199,13 @@ private void createFertileValleyMap(mapLoaderMapTypes settingMapType, int[,] map
 
 	SetStatusText("",0.75f);
 	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
 		(float xDir, float zDir, int index, int count) => {
 			createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
 	);
 	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
 		(float xDir, float zDir, int index, int count) => {
 			createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
@@ -213,18 +213,18 @@ private void createFertileValleyMap(mapLoaderMapTypes settingMapType, int[,] map
 
 	SetStatusText("",0.8f);
     	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
 		(float xDir, float zDir, int index, int count) => {
 			createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir));
 		}
 	);
 
-	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
-	createDangerousOrHerdables(_primaryDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
+	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+	createDangerousOrHerdables(_primaryDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
 		
 	SetStatusText("",0.9f);
 	
-	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0, 0.5f, 0.5f, 0.5f);
+	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0, 0.5f, 0.5f, 0.5f);
 	
 	_primaryStragglerTreeConstraints.Remove(withinValley);
 	_primaryStragglerTreeConstraints.Add(new CliffEdgeMaxDistanceConstraint("stragglers inside valley", mValleyArea, 8));
@@ -232,7 +232,7 @@ private void createFertileValleyMap(mapLoaderMapTypes settingMapType, int[,] map
 	_primaryStragglerTreeConstraints.Add(new MaxHeightConstraint("stragglers height", 0));
 	createStragglerTrees(_primaryStragglerTreeConstraints, "valley straggler tree", 14, 0, 0.25f, 0.5f, 0.5f);
 	
-	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0, 0.5f, 0.5f, 0.5f);
+	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0, 0.5f, 0.5f, 0.5f);
 	
 	GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 	
@@ -421,19 +421,19 @@ private void createGoldRushMap(mapLoaderMapTypes settingMapType, int[,] mapResou
 	secondaryGoldMineConstraints.Add(smallGoldMineConstraint);
 	secondaryGoldMineConstraints.Add(mInsideCanyon);
 
-    	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 6),
+    	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryGoldMine),
 		(float xDir, float zDir, int index, int count) => {
 			createGoldMine(secondaryGoldMineConstraints, $"small gold Quad: {index}", count, 0f, 0.1f, 0.5f + (0.1f * xDir), 0.5f + (0.1f * zDir), mapMineSizes.eLargeMine);
 		}
 	);
 	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
 		(float xDir, float zDir, int index, int count) => {
 			createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0f, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
 	);
 	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
 		(float xDir, float zDir, int index, int count) => {
 			createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0f, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
 		}
@@ -441,20 +441,20 @@ private void createGoldRushMap(mapLoaderMapTypes settingMapType, int[,] mapResou
 
 	SetStatusText("",0.8f);
     	
-   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+   	PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
 		(float xDir, float zDir, int index, int count) => {
 			createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir));
 		}
 	);
 
-	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
-	createDangerousOrHerdables(_primaryDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
+	createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0f, 0.5f, 0.5f, 0.5f);
+	createDangerousOrHerdables(_primaryDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
 		
 	SetStatusText("",0.9f);
 	
-	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0, 0.5f, 0.5f, 0.5f);
+	createStragglerTrees(_primaryStragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0, 0.5f, 0.5f, 0.5f);
 	
-	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0f, 0.5f, 0.5f, 0.5f);
+	createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0f, 0.5f, 0.5f, 0.5f);
 	
 	GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 	

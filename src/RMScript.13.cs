@@ -216,20 +216,20 @@ public partial class RMScript : RandomMap
         float oasisMinesMin = Math.Max(AreaTilesToFraction(300), 0.085f);
         float oasisMinesMax = Math.Max(AreaTilesToFraction(350), 0.11f);
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 6),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryGoldMine),
             (xDir, zDir, index, count) => {
                 createGoldMine(primaryGoldMineConstraints, $"Oasis GoldMine Quad: {index}", count, oasisMinesMin, oasisMinesMax, 0.5f + 0.08f * xDir, 0.5f + 0.08f * zDir, mapMineSizes.eMaxMine);
         });
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 8),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryStoneMine),
             (xDir, zDir, index, count) => {
                 createStoneMine(primaryStoneMineConstraints, $"Oasis StoneMine Quad: {index}", count, oasisMinesMin, oasisMinesMax, 0.5f + 0.08f * xDir, 0.5f + 0.08f * zDir, mapMineSizes.eMaxMine);
         });
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
             (xDir, zDir, index, count) => {
                 createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
         });
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
             (xDir, zDir, index, count) => {
                 createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
         });
@@ -247,18 +247,18 @@ public partial class RMScript : RandomMap
             }
         }
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
             (xDir, zDir, index, count) => {
                 createSkirmishHuntables(huntableConstraints, string.Format($"Huntables Quad: {index}"), count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.15f, 0.5f + 0.175f * xDir, 0.5f + 0.175f * zDir);
         });
 
-        createPredators(predatorHuntableConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousHuntableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
+        createPredators(predatorHuntableConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousHuntableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
 
         SetStatusText("", 0.9f);
-        createStragglerTrees(playerHuntableConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
-        createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0f, 0.5f, 0.5f, 0.5f);
-        createShoreFish(fishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(playerHuntableConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(berryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0f, 0.5f, 0.5f, 0.5f);
+        createShoreFish(fishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), 0f, 0.5f, 0.5f, 0.5f);
 
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 
@@ -440,8 +440,8 @@ public partial class RMScript : RandomMap
             primaryGoldMineConstraints.Add(goldAreaConstraint);
             primaryStoneMineConstraints.Add(stoneAreaConstraint);
 
-            createGoldMine(primaryGoldMineConstraints, "GoldMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), 0f, 0.25f, 0.8f, 0.8f, mapMineSizes.eMaxMine);
-            createStoneMine(primaryStoneMineConstraints, "StoneMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), 0f, 0.25f, 0.2f, 0.2f, mapMineSizes.eMaxMine);
+            createGoldMine(primaryGoldMineConstraints, "GoldMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), 0f, 0.25f, 0.8f, 0.8f, mapMineSizes.eMaxMine);
+            createStoneMine(primaryStoneMineConstraints, "StoneMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), 0f, 0.25f, 0.2f, 0.2f, mapMineSizes.eMaxMine);
 
             primaryGoldMineConstraints.Remove(goldAreaConstraint);
             primaryStoneMineConstraints.Remove(stoneAreaConstraint);
@@ -450,8 +450,8 @@ public partial class RMScript : RandomMap
             primaryGoldMineConstraints.Add(stoneAreaConstraint);
             primaryStoneMineConstraints.Add(goldAreaConstraint);
 
-            createGoldMine(primaryGoldMineConstraints, "GoldMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), 0f, 0.25f, 0.2f, 0.2f, mapMineSizes.eMaxMine);
-            createStoneMine(primaryStoneMineConstraints, "StoneMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), 0f, 0.25f, 0.8f, 0.8f, mapMineSizes.eMaxMine);
+            createGoldMine(primaryGoldMineConstraints, "GoldMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), 0f, 0.25f, 0.2f, 0.2f, mapMineSizes.eMaxMine);
+            createStoneMine(primaryStoneMineConstraints, "StoneMine", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), 0f, 0.25f, 0.8f, 0.8f, mapMineSizes.eMaxMine);
 
             primaryGoldMineConstraints.Remove(stoneAreaConstraint);
             primaryStoneMineConstraints.Remove(goldAreaConstraint);
@@ -471,16 +471,16 @@ public partial class RMScript : RandomMap
                 createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0.05f, 0.25f, 0.5f + offsetScale * xDir, 0.5f + offsetScale * zDir, mapMineSizes.eMaxMine);
             });
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
             (xDir, zDir, index, count) => {
                 createSkirmishHuntables(resourceWarHuntableConstraints, string.Format($"Huntables Quad: {index}"), count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
         });
 
-        createPredators(resourceWarPredatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(resourceWarDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0f, 0.5f, 0.5f, 0.5f);
+        createPredators(resourceWarPredatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(resourceWarDangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0f, 0.5f, 0.5f, 0.5f);
 
-        createBerryTrees(resourceWarBerryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0f, 0.5f, 0.5f, 0.5f);
-        createStragglerTrees(resourceWarStragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(resourceWarBerryBushConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(resourceWarStragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
 
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 

@@ -174,19 +174,19 @@ public partial class RMScript : RandomMap {
         }
 
         SetStatusText("", 0.7f);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), delegate(float xDir, float zDir, int index, int count) {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), delegate(float xDir, float zDir, int index, int count) {
             createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0, 0.24f,
                                 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
         });
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), delegate(float xDir, float zDir, int index, int count) {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), delegate(float xDir, float zDir, int index, int count) {
             createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0, 0.24f,
                                 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
         });
 
         SetStatusText("", 0.8f);
         passes = 0;
-        int HuntableHalf = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2);
+        int HuntableHalf = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable);
         int count1 = 0;
 
         for(int j=0; j<(HuntableHalf/2-cNumberNonSpectatorPlayers); j++) {
@@ -215,17 +215,17 @@ public partial class RMScript : RandomMap {
             count1 = count1 + 1;
         }
 
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3),
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
                         1, suggestedPredatorNum,
                         0, 0.5f, 0.5f, 0.5f);
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), delegate(float xDir, float zDir, int index, int count) {
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), delegate(float xDir, float zDir, int index, int count) {
             createDangerousOrHerdables(dangerousHuntableConstraints, string.Format("Dangerous Huntables Quad: {0}", index), count, 0, 0.24f,
                                         0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
         });
 
-        createStragglerTrees(stragglerConstraint, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
-        createBerryTrees(berryConstraint, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(stragglerConstraint, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(berryConstraint, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0f, 0.5f, 0.5f, 0.5f);
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 
         Info("Finished generating B02 ShelteredPass Map");

@@ -168,7 +168,7 @@ public partial class RMScript : RandomMap
     //////////
     // Player starting resources per quadrant
     // GOLD
-    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
     (float xDir, float zDir, int index, int count) =>
     {
       if (xDir > 0f) 
@@ -186,7 +186,7 @@ public partial class RMScript : RandomMap
     });
 
     // STONE
-    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
     (float xDir, float zDir, int index, int count) =>
     {
       if (xDir > 0f) 
@@ -221,7 +221,7 @@ public partial class RMScript : RandomMap
     //////////
     // Aggregated resources per quadrant
     // Huntables
-    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
     (float xDir, float zDir, int index, int count) =>
     {
       if (xDir > 0f) 
@@ -240,30 +240,30 @@ public partial class RMScript : RandomMap
 
     //Predators
     createPredators(predatorConstraints, "predator",
-                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3),
+                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
                   1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
 
     //Dangerous
     createDangerousOrHerdables(dangerousConstraints, "dangerous",
-                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
                   0, 0.5f, 0.5f, 0.5f);
     SetStatusText("", 0.9f);
     //Stragglers
     createStragglerTrees(strayTreeConstraints, "straggler tree",
-                        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+                        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
                         0, 0.5f, 0.5f, 0.5f);
     //Berries
     createBerryTrees(berryTreeConstraints, "BerryBush",
-                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0, 0.5f, 0.5f, 0.5f);
+                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0, 0.5f, 0.5f, 0.5f);
     //Shore fish
 
 
     createShoreFish(shoreFishConstraints, "shore fish",
-                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), 0, 0.5f, 0.5f, 0.5f);
+                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), 0, 0.5f, 0.5f, 0.5f);
 
     //Water fish
     createWaterFish(waterFishConstraints, "fish",
-                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), 0, 0.5f, 0.5f, 0.5f);
+                    GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), 0, 0.5f, 0.5f, 0.5f);
 
 
     GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);

@@ -181,14 +181,14 @@ public partial class RMScript : RandomMap
         {
             createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0.000f, 0.175f, (0.5f + 0.25f * xDir), (0.65f + 0.175f * zDir), mapMineSizes.eMaxMine);
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), goldMinePlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), goldMinePlacementDelegate);
 
         // Place Stone Mines
         RMScript.QuadrantPlacement stoneMinePlacementDelegate = (xDir, zDir, index, count) =>
         {
             createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0.000f, 0.175f, (0.5f + 0.25f * xDir), (0.65f + 0.175f * zDir), mapMineSizes.eMaxMine);
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), stoneMinePlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), stoneMinePlacementDelegate);
 
         SetStatusText("", 0.80f);
         for (int pctr = 1; pctr < cNumberPlayers; ++pctr)
@@ -207,16 +207,16 @@ public partial class RMScript : RandomMap
         {
             createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, (suggestedHuntableNum + 2), 0.175f, (0.5f + 0.25f * xDir), (0.65f + 0.175f * zDir));
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), huntablePlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), huntablePlacementDelegate);
 
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.5f, 0.5f, 0.5f);
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);
         //==============================================================================
         // Create Strangler Trees and Bushes
         //==============================================================================
         SetStatusText("", 0.90f);
-        createStragglerTrees(strandedConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
-        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0.0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(strandedConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
+        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0.0f, 0.5f, 0.5f, 0.5f);
         //=========================================================================================================
         //  Create the treasure island
         //=========================================================================================================
@@ -244,7 +244,7 @@ public partial class RMScript : RandomMap
                 createShoreFish(shoreFishConstraints, $"shore fish {index}", count * 2, 0.0f, 0.25f, (0.5f + xDir * 0.25f), (0.5f + zDir * 0.25f));
             }
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), shoreFishPlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), shoreFishPlacementDelegate);
 
         RMScript.QuadrantPlacement waterFishPlacementDelegate = (xDir, zDir, index, count) =>
         {
@@ -253,7 +253,7 @@ public partial class RMScript : RandomMap
                 createWaterFish(waterFishConstraints, $"water fish {index}", count * 2, 0.0f, 0.25f, (0.5f + xDir * 0.25f), (0.5f + zDir * 0.25f));
             }
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), waterFishPlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), waterFishPlacementDelegate);
         //=========================================================================================================
         // generate the standard nuggets (standard info.. see the method for details)
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
@@ -537,22 +537,22 @@ public partial class RMScript : RandomMap
         {
             createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0.000f, 0.24f, (0.5f + 0.25f * xDir), (0.5f + 0.25f * zDir), mapMineSizes.eMaxMine);
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), goldMinePlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), goldMinePlacementDelegate);
         // Place Stone Mines
         RMScript.QuadrantPlacement stoneMinePlacementDelegate = (xDir, zDir, index, count) =>
         {
              createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0.000f, 0.24f, (0.5f + 0.25f * xDir), (0.5f + 0.25f * zDir), mapMineSizes.eMaxMine);
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), stoneMinePlacementDelegate);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), stoneMinePlacementDelegate);
         SetStatusText("", 0.80f);
         // Place Huntables
         RMScript.QuadrantPlacement huntablePlacementDelegate = (xDir, zDir, index, count) =>
         {
             createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, (suggestedHuntableNum + 2), 0.24f, (0.5f + 0.25f * xDir), (0.5f + 0.25f * zDir));
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), huntablePlacementDelegate);
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.5f, 0.5f, 0.5f);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), huntablePlacementDelegate);
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);
         //==============================================================================
         // Create Strangler Trees and Bushes
         //==============================================================================
@@ -562,9 +562,9 @@ public partial class RMScript : RandomMap
         {
             createBerryTrees(berryTreeConstraints, $"Berry Quad: {index}", count, 5, 0.0f, 0.5f, (0.5f + 0.25f * xDir), (0.5f + 0.25f * zDir));
         };
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), berryTreePlacementDelegate);
-        createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), 0.1f, 0.5f, 0.5f, 0.5f);
-        createWaterFish(waterFishConstraints, "water fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), 0.1f, 0.5f, 0.5f, 0.5f);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), berryTreePlacementDelegate);
+        createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), 0.1f, 0.5f, 0.5f, 0.5f);
+        createWaterFish(waterFishConstraints, "water fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), 0.1f, 0.5f, 0.5f, 0.5f);
         //=========================================================================================================
         // generate the standard nuggets (standard info.. see the method for details)
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);

@@ -69,21 +69,21 @@ public partial class RMScript : RandomMap
          1.0f, 0.0f, 0.0f, 0, 0, 
          0.0f, 0.0f, 0.5f, 10);
 
-      createMineCluster(goldMineConstraints, "clusters small", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), RandomMap.AreaTilesToFraction(50), RandomMap.AreaTilesToFraction(60), -1.0f, -1.0f, 1, mapMineSizes.eLargeMine);
+      createMineCluster(goldMineConstraints, "clusters small", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), RandomMap.AreaTilesToFraction(50), RandomMap.AreaTilesToFraction(60), -1.0f, -1.0f, 1, mapMineSizes.eLargeMine);
 
       SetStatusText("", 0.7f);
 
-      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
           delegate(float xDir, float zDir, int index, int count) { createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f+0.25f*xDir, 0.5f+0.25f*zDir); });
 
-      createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1,  suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
-      createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.5f, 0.5f, 0.5f);
+      createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1,  suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+      createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);
 
       SetStatusText("", 0.8f);
 
-      createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0.0f, 0.5f, 0.5f, 0.5f);
+      createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0.0f, 0.5f, 0.5f, 0.5f);
 
-      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9),
+      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish),
           delegate(float xDir, float zDir, int index, int count) { createShoreFish(shoreFishConstraints, "shore fish " + index, count, 0.0f, 0.25f, 0.5f + xDir * 0.25f, 0.5f + zDir * 0.25f); });
       
       GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff);
@@ -232,10 +232,10 @@ public partial class RMScript : RandomMap
 
       SetStatusText("", 0.65f);
 
-      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
           delegate(float xDir, float zDir, int index, int groupCount) { createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), groupCount, 0, 0.24f, 0.5f+0.25f*xDir, 0.5f+0.25f*zDir, mapMineSizes.eMaxMine); });
       
-      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
           delegate(float xDir, float zDir, int index, int groupCount) { createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), groupCount, 0.0f, 0.24f, 0.5f+0.25f*xDir, 0.5f+0.25f*zDir, mapMineSizes.eMaxMine); });
 
       SetStatusText("", 0.8f);
@@ -252,21 +252,21 @@ public partial class RMScript : RandomMap
          playerHuntableContraints.Remove(playerConstraint);
       }
       
-      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+      PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
           delegate(float xDir, float zDir, int index, int groupCount) { createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), groupCount, suggestedHuntableNum, suggestedHuntableNum+2, 0.24f, 0.5f+0.25f*xDir, 0.5f+0.175f*zDir); });
       
       
-      createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+      createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
 
-      createWaterFish(waterFishConstraints, "fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), 0.1f, 0.5f, 0.5f, 0.5f);
-      createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), 0.1f, 0.5f, 0.5f, 0.5f);
+      createWaterFish(waterFishConstraints, "fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), 0.1f, 0.5f, 0.5f, 0.5f);
+      createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), 0.1f, 0.5f, 0.5f, 0.5f);
       
-      createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.5f, 0.5f, 0.5f);
+      createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);
 
       SetStatusText("", 0.9f);
 
-      createStragglerTrees(stragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
-      createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5, 0.0f, 0.5f, 0.5f, 0.5f);
+      createStragglerTrees(stragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
+      createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5, 0.0f, 0.5f, 0.5f, 0.5f);
       
       GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff);
 

@@ -239,14 +239,14 @@ public partial class RMScript : RandomMap
        // GOLD
         // gold mines
             // primary
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
                              delegate(float xDir, float zDir, int index, int count) {
                                  createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0, 0.24f, 0.50f + 0.25f * xDir, 0.50f + 0.25f * zDir, mapMineSizes.eMaxMine);
                              }
                             );
         // STONE
             // primary
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
                              delegate(float xDir, float zDir, int index, int count) {
                                  createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0, 0.24f, 0.50f + 0.25f * xDir, 0.50f + 0.25f * zDir, mapMineSizes.eMaxMine);
                              });
@@ -255,7 +255,7 @@ public partial class RMScript : RandomMap
 
        fMinX = 0.0f;
        tryNum = 0;
-       int nup = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2);
+       int nup = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable);
        g=0;
        for (int i=0; i<(nup/2)-cNumberNonSpectatorPlayers; i++)
        {
@@ -293,11 +293,11 @@ public partial class RMScript : RandomMap
         }
 
         // Distant Patches
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3),
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
             1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
 
         // Dangerous
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable),
                              delegate(float xDir, float zDir, int index, int count) {
                                 createDangerousOrHerdables(dangerousHuntableConstraints,
                                                        string.Format("Dangerous Huntables Quad: {0}", index),
@@ -315,11 +315,11 @@ public partial class RMScript : RandomMap
         //  ============= createStragglerTrees =====================
 
         createStragglerTrees(stragglerTreeConstraints, "straggler tree",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
             0.0f, 0.5f, 0.5f, 0.5f);
             // berryBushes
         createBerryTrees(berryConstraints, "BerryBush",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree),
             4, 0.0f, 0.5f, 0.5f, 0.5f);
 
             // place nuggets

@@ -675,7 +675,7 @@ public partial class RMScript : RandomMap
 		cFarStoneMineDef2.AddConstraint(cTypeStoneQuarryConstraint);
 		cFarStoneMineDef2.AddConstraint(cTypeMinesConstraint);
 		cFarStoneMineDef2.PlaceAtLoc(0, 0.5f, 0.5f, base.cNumberNonSpectatorPlayers + 1);
-		createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
+		createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
 		Constraint cTypeBerriesConstraint = new TypeDistanceConstraint("berries avoid berries", "BerryBush", 40f);
 		Constraint cTypeBerriesHuntablesConstraint = new TypeDistanceConstraint("berries avoid hunt", this.huntableType, 12f);
 		Constraint cTypeBerriesTreesConstraint = new TypeDistanceConstraint("berries avoid trees", "tree", 8f);

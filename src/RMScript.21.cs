@@ -317,7 +317,7 @@ public partial class RMScript : RandomMap
 			}
 		}
 
-		int settingHuntablePerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2);
+		int settingHuntablePerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable);
 		settingHuntablePerPlayerHard /= (cNumberNonSpectatorPlayers);
 
 		Constraint riverHuntablesConstraint = new AreaDistanceConstraint("hunt avoid river", mainBulge, 20);
@@ -402,9 +402,9 @@ public partial class RMScript : RandomMap
 			startingForestPilihan.Build();
 		}
 
-		int settingPredatorsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3);
+		int settingPredatorsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator);
 		settingPredatorsPerPlayer /= (cNumberNonSpectatorPlayers);
-		int settingDangerousPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4);
+		int settingDangerousPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable);
 		settingDangerousPerPlayer /= (cNumberNonSpectatorPlayers);
 
 		Constraint predatorsPlayerConstraint = new ClassDistanceConstraint("predators avoid players", playerAreasClass, cMinePlayerDist);
@@ -453,9 +453,9 @@ public partial class RMScript : RandomMap
 		}
 
 		//MINE SIDE CONSTRAINTS
-		int settingMinesPerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5);
+		int settingMinesPerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine);
 		settingMinesPerPlayerHard /= (cNumberNonSpectatorPlayers);
-		int settingMinesPerPlayerEasy = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7);
+		int settingMinesPerPlayerEasy = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine);
 		settingMinesPerPlayerEasy /= (cNumberNonSpectatorPlayers);
 	
 		Constraint onlyGoldRule = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8);
@@ -581,7 +581,7 @@ public partial class RMScript : RandomMap
         farspawnStoneisland.PlaceAtLoc(0, 0.5f, 0.5f, 2*cNumberNonSpectatorPlayers);
 
         // BERRY HARD SIDE CONSTRAINTS
-		int settingBerryPerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1);
+		int settingBerryPerPlayerHard = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree);
 		settingBerryPerPlayerHard /= (cNumberNonSpectatorPlayers);
 
 		Constraint onlyBushRule2 = new TypeDistanceConstraint("berries avoid berries", "BerryBush", cMinePlayerDist);
@@ -643,7 +643,7 @@ public partial class RMScript : RandomMap
 
 		// straggler trees
 		List<Constraint> StragglerTreeListMap3 = new List<Constraint>(){mAvoidAll, mAvoidWater, mMediumPlayerConstraint};
-		createStragglerTrees(StragglerTreeListMap3, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
+		createStragglerTrees(StragglerTreeListMap3, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
 		
 		// Progress Indicator
 		RandomMap.SetStatusText("", 1.0f);

@@ -518,7 +518,7 @@ public partial class RMScript : RandomMap
 			stonemines.PlaceAtLoc(0, 0.5f, 0.5f, cNumberNonSpectatorPlayers + 2);
 		}
 		
-		createStragglerTrees(mLegalHerdableVecs, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 
+		createStragglerTrees(mLegalHerdableVecs, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 
 		0.0f, 0.5f, 0.5f, 0.5f);
 		
 		TypeDistanceConstraint mBerriesVsBerries = new TypeDistanceConstraint("berries avoid berries", "BerryBush", 40.0f);

@@ -470,10 +470,10 @@ public partial class RMScript : RandomMap
 
         int herdablePerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable,
                                                             settingMapResources,
-                                                            3) / cNumberNonSpectatorPlayers;
+                                                            (int)mapResourceTypes.ePredator) / cNumberNonSpectatorPlayers;
         int dangerousPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable,
                                                             settingMapResources,
-                                                            4) / cNumberNonSpectatorPlayers;
+                                                            (int)mapResourceTypes.eDangerousHuntable) / cNumberNonSpectatorPlayers;
 
         Constraint mPredatorAvoidPlayers = new ClassDistanceConstraint("predators avoid players", mClassAreas, cMinePlayerDist);
         Constraint mDangerousAvoidPlayers = new ClassDistanceConstraint("dangerous avoid players", mClassAreas, cMinePlayerDist);
@@ -535,10 +535,10 @@ public partial class RMScript : RandomMap
 
         int goldEastWest = GetResourcePerPlayerFromTable(mapResourcesTable,
                                                         settingMapResources,
-                                                        5) / cNumberNonSpectatorPlayers;
+                                                        (int)mapResourceTypes.ePrimaryGoldMine) / cNumberNonSpectatorPlayers;
         int stoneEastWest = GetResourcePerPlayerFromTable(mapResourcesTable,
                                                          settingMapResources,
-                                                         7) / cNumberNonSpectatorPlayers;
+                                                         (int)mapResourceTypes.ePrimaryStoneMine) / cNumberNonSpectatorPlayers;
 
         Constraint mgoldAvoidHunt = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8.0f);
         Constraint mBgoldAvoidTrees = new TypeDistanceConstraint("mines avoid trees", "tree", 10.0f);
@@ -639,7 +639,7 @@ public partial class RMScript : RandomMap
 
         int berryTotal = GetResourcePerPlayerFromTable(mapResourcesTable,
                                                       settingMapResources,
-                                                      1) / cNumberNonSpectatorPlayers;
+                                                      (int)mapResourceTypes.eBerryTree) / cNumberNonSpectatorPlayers;
 
         Constraint berriesAvoidAllBerries = new TypeDistanceConstraint("berries avoid berries", "BerryBush", cMinePlayerDist);
         Constraint berryAvoidDeer = new TypeDistanceConstraint("berries avoid hunt", huntableType, 12.0f);
@@ -702,7 +702,7 @@ public partial class RMScript : RandomMap
             "straggler tree",
             GetResourcePerPlayerFromTable(mapResourcesTable,
                                             settingMapResources,
-                                            0),
+                                            (int)mapResourceTypes.eStragglerTree),
             0.0f, 0.5f, 0.5f, 0.5f);
 
 

@@ -156,7 +156,7 @@ public partial class RMScript : RandomMap {
             }
         }
 
-        int huntablesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2) / cNumberNonSpectatorPlayers;
+        int huntablesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / cNumberNonSpectatorPlayers;
         Constraint huntAvoidSplitCliff = new ClassDistanceConstraint("hunt avoid split cliff", classCliffs, 10f);
         Constraint huntAvoidTrees = new TypeDistanceConstraint("hunt avoid trees", "tree", 10f);
         Constraint huntAvoidPlayers = new ClassDistanceConstraint("hunt avoid players", classPlayerAreas, 20f);
@@ -178,8 +178,8 @@ public partial class RMScript : RandomMap {
             createSkirmishHuntables(huntTwoConstraints, "Huntables 2" + i, 1, suggestedHuntableNum, suggestedHuntableNum + 2, 0.5f, -1f, -1f);
         }
 
-        int predatorsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3) / cNumberNonSpectatorPlayers;
-        int dangerousPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4) / cNumberNonSpectatorPlayers;
+        int predatorsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator) / cNumberNonSpectatorPlayers;
+        int dangerousPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable) / cNumberNonSpectatorPlayers;
         Constraint predatorsAvoidCliff = new AreaDistanceConstraint("predators avoid cliff", middleCliffUpper, 8f);
         Constraint predatorsAvoidPlayers = new ClassDistanceConstraint("predators avoid players", classPlayerAreas, cMinePlayerDist);
         Constraint dangerousAvoidCliff = new AreaDistanceConstraint("dangerous avoid cliff", middleCliffUpper, 8f);
@@ -217,8 +217,8 @@ public partial class RMScript : RandomMap {
             createDangerousOrHerdables(dangerousTwoConstraints, "Dangerous 2 " + i, 1, 0f, 0.5f, 0.5f, 0.5f);
         }
 
-        int goldPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5) / cNumberNonSpectatorPlayers;
-        int stonePerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7) / cNumberNonSpectatorPlayers;
+        int goldPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine) / cNumberNonSpectatorPlayers;
+        int stonePerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine) / cNumberNonSpectatorPlayers;
         Constraint minesAvoidCliff = new ClassDistanceConstraint("mines avoid cliff", classCliffs, 10f);
         Constraint minesAvoidHunt = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8f);
         Constraint minesAvoidTrees = new TypeDistanceConstraint("mines avoid trees", "tree", 10f);
@@ -302,9 +302,9 @@ public partial class RMScript : RandomMap {
         List<Constraint> stragglerConstraints = new List<Constraint>() {
             mAvoidAll, mAvoidWater, mMediumPlayerConstraint, stragglerAvoidMiddleCliff
         };
-        createStragglerTrees(stragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0f, 0.5f, 0.5f, 0.5f);
+        createStragglerTrees(stragglerConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0f, 0.5f, 0.5f, 0.5f);
 
-        int berriesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1) / cNumberNonSpectatorPlayers;
+        int berriesPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree) / cNumberNonSpectatorPlayers;
         Constraint berriesAvoidBerries = new TypeDistanceConstraint("berries avoid berries", "BerryBush", 40f);
         Constraint berriesAvoidHunt = new TypeDistanceConstraint("berries avoid hunt", huntableType, 12f);
         Constraint berriesAvoidTrees = new TypeDistanceConstraint("berries avoid trees", "tree", 8f);

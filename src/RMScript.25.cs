@@ -424,7 +424,7 @@ public partial class RMScript : RandomMap
 
 
         // hunt areas spread over the map, one set per team side
-        int numberMapHunts = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2) / cNumberNonSpectatorPlayers;
+        int numberMapHunts = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / cNumberNonSpectatorPlayers;
         locX = 0.0f;
         locZ = 0.0f;
         failCount = 0;
@@ -559,8 +559,8 @@ public partial class RMScript : RandomMap
 
         // create predator/dangerous animals on each team side
 
-        int numberPredatorsTeam1 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3) / cNumberNonSpectatorPlayers; // suggestedPredatorNum
-        int numberDangerousTeam1 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4) / cNumberNonSpectatorPlayers; // suggestedDangerousNum
+        int numberPredatorsTeam1 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator) / cNumberNonSpectatorPlayers; // suggestedPredatorNum
+        int numberDangerousTeam1 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable) / cNumberNonSpectatorPlayers; // suggestedDangerousNum
 
         Constraint predatorsVsPlayersConstraint = new ClassDistanceConstraint("predators avoid players", playerAreaClass, cMinePlayerDist);
         Constraint dangerousVsPlayersConstraint = new ClassDistanceConstraint("dangerous avoid players", playerAreaClass, cMinePlayerDist);
@@ -618,8 +618,8 @@ public partial class RMScript : RandomMap
 
         // create resources
 
-        int numberGoldTeam1r = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5) / cNumberNonSpectatorPlayers; // suggestedGoldNumSplitMap
-        int numberStoneTeam1r = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7) / cNumberNonSpectatorPlayers; // suggestedStoneNumSplitMap
+        int numberGoldTeam1r = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine) / cNumberNonSpectatorPlayers; // suggestedGoldNumSplitMap
+        int numberStoneTeam1r = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine) / cNumberNonSpectatorPlayers; // suggestedStoneNumSplitMap
 
         // putting gold and stone in game, along with berry bushes
 
@@ -699,7 +699,7 @@ public partial class RMScript : RandomMap
 
 
         // and berry bushes
-        int cBerryNumberr = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1) / cNumberNonSpectatorPlayers; // suggestedBerriesNum
+        int cBerryNumberr = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree) / cNumberNonSpectatorPlayers; // suggestedBerriesNum
 
         // constraints
         Constraint vsBerryBerryDistConstraint = new TypeDistanceConstraint("berries avoid berries", "BerryBush", cMinePlayerDist);
@@ -750,7 +750,7 @@ public partial class RMScript : RandomMap
         farSpawnBerryr1.PlaceAtLoc(0, 0.5f, 0.5f, cBerryNumberr + cNumberNonSpectatorPlayers);
 
         // stragglers
-        int cStragglerNumberr = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0); // suggestedStragglerNum
+        int cStragglerNumberr = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree); // suggestedStragglerNum
         createStragglerTrees(goldVsStoneStragglerConstraints, "straggler tree", cStragglerNumberr, 0.0f, 0.5f, 0.5f, 0.5f);
 
         RandomMap.SetStatusText("", 1.0f);

@@ -432,7 +432,7 @@ public partial class RMScript : RandomMap
 
         // Deer/boar
 
-        int Restable5 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2);
+        int Restable5 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable);
         int minballcount = Restable5 / cNumberNonSpectatorPlayers;
 
         AreaDistanceConstraint lhuntAvoidPondDistance = new AreaDistanceConstraint("hunt avoid pond", mPond, cCliffVsCliffDist);
@@ -527,9 +527,9 @@ public partial class RMScript : RandomMap
         SetStatusText("", 0.7f);
 
         // Objects
-        int Restable2 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3);
+        int Restable2 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator);
         int minballcarousel = Restable2 / cNumberNonSpectatorPlayers;
-        int Restable3 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4);
+        int Restable3 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable);
         int minballhunt = Restable3 / cNumberNonSpectatorPlayers;
 
         ClassDistanceConstraint playerPredatorDist = new ClassDistanceConstraint("predators avoid players", playerAreaClass, cMinePlayerDist);
@@ -609,9 +609,9 @@ public partial class RMScript : RandomMap
 
         // Mines
 
-        int Restable8 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5);
+        int Restable8 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine);
         int minballCloseMine = Restable8 / cNumberNonSpectatorPlayers;
-        int Restable11 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7);
+        int Restable11 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine);
         int minballFarMine = Restable11 / cNumberNonSpectatorPlayers;
 
         TypeDistanceConstraint listAvoidHunt = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8);
@@ -732,7 +732,7 @@ public partial class RMScript : RandomMap
         odStoneIsland.AddConstraint(islandStoneMinesAvoidGold);
         odStoneIsland.PlaceAtLoc(0, 0.5f, 0.5f, 1);
 
-        int Restable4 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1);
+        int Restable4 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree);
         int minballberry = Restable4 / cNumberNonSpectatorPlayers;
 
         TypeDistanceConstraint closeBerriesAvoidBerries = new TypeDistanceConstraint("berries avoid berries", "BerryBush", cMinePlayerDist);
@@ -791,7 +791,7 @@ public partial class RMScript : RandomMap
 
         // Fish
 
-        int Restable10 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10);
+        int Restable10 = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish);
         int fishballcount = Restable10 / cNumberNonSpectatorPlayers;
 
         TypeDistanceConstraint fishAvoidFish = new TypeDistanceConstraint("fish avoid fish", "Resource_Fish", cStartingResourcesGoldVsStone);
@@ -818,7 +818,7 @@ public partial class RMScript : RandomMap
 
         // Straggler trees
         createStragglerTrees(listConstraintCommonCattle, "straggler tree",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
             0f, 0.5f, 0.5f, 0.5f);
         SetStatusText("", 1f);
         Info("Finished generating B02 WateringHole Map");

@@ -661,7 +661,7 @@ public partial class RMScript : RandomMap
         /////////////////////////////////////////////////
         // Place Skirmish Huntables For Each Base Near One Enemy
         /////////////////////////////////////////////////
-        int huntsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2) / cNumberNonSpectatorPlayers;
+        int huntsPerPlayer = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / cNumberNonSpectatorPlayers;
 
         /////////////////////////////////////////////////
         // Set Up Constraints For Hunt
@@ -699,8 +699,8 @@ public partial class RMScript : RandomMap
         // Place Predator Animals For Each Base Near One Enemy
         /////////////////////////////////////////////////
 		
-        int nearEnemiesPredatorsPerPlayersAmount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3) / cNumberNonSpectatorPlayers;
-        int nearEnemiesDangerousPerPlayersAmount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4) / cNumberNonSpectatorPlayers;
+        int nearEnemiesPredatorsPerPlayersAmount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator) / cNumberNonSpectatorPlayers;
+        int nearEnemiesDangerousPerPlayersAmount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable) / cNumberNonSpectatorPlayers;
 		
         Constraint constraintPredatorsAvoidPlayers = new ClassDistanceConstraint("predators avoid players", classPlayerAreas, cMinePlayerDist);
         Constraint constraintDangerousAvoidPlayers = new ClassDistanceConstraint("dangerous avoid players", classPlayerAreas, cMinePlayerDist);
@@ -775,8 +775,8 @@ public partial class RMScript : RandomMap
         /////////////////////////////////////////////////
         // Place Mines For Each Base
         /////////////////////////////////////////////////
-        int farSpawnGoldMinesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5) / cNumberNonSpectatorPlayers;
-        int farSpawnStoneMinesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7) / cNumberNonSpectatorPlayers;
+        int farSpawnGoldMinesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine) / cNumberNonSpectatorPlayers;
+        int farSpawnStoneMinesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine) / cNumberNonSpectatorPlayers;
 
         Constraint constraintMinesAvoidHunt = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8.0f);
         Constraint constraintMinesAvoidTree = new TypeDistanceConstraint("mines avoid trees", "tree", 10.0f);
@@ -844,7 +844,7 @@ public partial class RMScript : RandomMap
         /////////////////////////////////////////////////
         // Set UP Berries Constraint
         /////////////////////////////////////////////////
-        int berriesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1) / cNumberNonSpectatorPlayers;
+        int berriesPerBase = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree) / cNumberNonSpectatorPlayers;
         Constraint constraintBerryAvoidHunt = new TypeDistanceConstraint("berries avoid hunt", huntableType, 12.0f);
         Constraint constraintBerryAvoidTrees = new TypeDistanceConstraint("berries avoid trees", "tree", 8.0f);
         Constraint constraintBerryAvoidGold = new TypeDistanceConstraint("berries avoid gold", "gold", 8.0f);
@@ -890,7 +890,7 @@ public partial class RMScript : RandomMap
         createStragglerTrees(
             monumentConstraints,
             "straggler tree",
-            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
             0f, //min distance fraction to center
             0.5f,//max distance fraction to center, if left -1 it will place at map size
             0.5f,//x center fraction

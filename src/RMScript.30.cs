@@ -573,7 +573,7 @@ public partial class RMScript : RandomMap
 
         #region Primary Resources
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), 2,
@@ -583,7 +583,7 @@ public partial class RMScript : RandomMap
         if (cNumberNonSpectatorPlayers > 4)
         {
             PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-                5),
+                (int)mapResourceTypes.ePrimaryGoldMine),
                 delegate (float xDir, float zDir, int index, int count)
                 {
                     createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), 4,
@@ -592,7 +592,7 @@ public partial class RMScript : RandomMap
         }
 
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            7),
+            (int)mapResourceTypes.ePrimaryStoneMine),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index),
@@ -602,28 +602,28 @@ public partial class RMScript : RandomMap
 
         #region Critters
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            2),
+            (int)mapResourceTypes.eHuntable),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index),
                     1, suggestedHuntableNum, suggestedHuntableNum + 2, 0.225f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
             } );
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            4),
+            (int)mapResourceTypes.eDangerousHuntable),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createDangerousOrHerdables(dangerousHuntableConstraints, string.Format("Dangerous Quad: {0}", index),
                     count, 0, 0.25f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
             } );
         PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources,
-            1),
+            (int)mapResourceTypes.eBerryTree),
             delegate (float xDir, float zDir, int index, int count)
             {
                 createBerryTrees(berryTreeConstraints, string.Format("Berry Quad: {0}", index),
                     1, 5, 0, 0.25f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
             } );
 
-        createPredators(berryPredatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+        createPredators(berryPredatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
         #endregion
 
         #endregion

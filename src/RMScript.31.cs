@@ -190,14 +190,14 @@ public partial class RMScript : RandomMap { // Do not remove this line
 		}
 
 		//Gold mine placement
-		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), (xDir, zDir, index, count) => {
+		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), (xDir, zDir, index, count) => {
 			createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 
 				0f, 0.24f,
 				0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
 		});
 
 		//Stone mine placement
-		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), (xDir, zDir, index, count) => {
+		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), (xDir, zDir, index, count) => {
 			createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 
 				0f, 0.24f,
 				0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
@@ -206,7 +206,7 @@ public partial class RMScript : RandomMap { // Do not remove this line
 		SetStatusText("", 0.80f);
 
 		//Standard Huntables
-		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), (xDir, zDir, index, count) => {
+		PlaceResourceInQuadrants (GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), (xDir, zDir, index, count) => {
 			createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, 
 				suggestedHuntableNum, suggestedHuntableNum + 2,
 				0.24f,
@@ -215,7 +215,7 @@ public partial class RMScript : RandomMap { // Do not remove this line
 
 		//Predators
 		createPredators(predatorConstraints, "predator", 
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, 
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, 
 			suggestedPredatorNum,
 			0.0f, 0.50f,
 			0.50f, 0.50f
@@ -223,7 +223,7 @@ public partial class RMScript : RandomMap { // Do not remove this line
 
 		//Dangerous / other like sheep and elephants
 		createDangerousOrHerdables(dangerousConstraints, "dangerous",
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable),
 			0.0f, 0.50f,
 			0.50f, 0.50f
 		);
@@ -232,23 +232,23 @@ public partial class RMScript : RandomMap { // Do not remove this line
 
 		//Straggler trees, berry trees, fish
 		createStragglerTrees(stuckTreeConstraints, "straggler tree", 
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
 			0.0f, 0.50f,
 			0.50f, 0.50f
 		);
 		createBerryTrees(berryTreeConstraints, "BerryBush",
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree),
 			5, //clumpinessFactor
 			0.0f, 0.50f,
 			0.50f, 0.50f
 		);
 		createShoreFish(pondFishConstraints, "shore fish", 
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish),
 			0.0f, 0.50f,
 			0.50f, 0.50f
 		);
 		createWaterFish(oceanFishConstraints, "water fish ", 
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish),
 			0.0f, 0.50f,
 			0.50f, 0.50f
 		);

@@ -211,7 +211,7 @@ public partial class RMScript : RandomMap
       objectDef2.SetCreateHerd(true);
       objectDef2.PlaceInArea(0, area7, 1);
     }
-    int huntableGroupCount = this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 2) / this.cNumberNonSpectatorPlayers;
+    int huntableGroupCount = this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / this.cNumberNonSpectatorPlayers;
     TerrainDistanceConstraint huntAvoidPondsConstraint = new TerrainDistanceConstraint("hunt avoid ponds", "water", true, 15f);
     TypeDistanceConstraint distanceConstraint12 = new TypeDistanceConstraint("hunt avoid trees", "tree", 10f);
     ClassDistanceConstraint distanceConstraint13 = new ClassDistanceConstraint("hunt avoid players", playersClass, 20f);
@@ -300,10 +300,10 @@ public partial class RMScript : RandomMap
     objectDef8.AddConstraint(distanceConstraint24);
     objectDef8.AddConstraint(distanceConstraint25);
     objectDef8.PlaceAtLoc(0, 0.5f, 0.5f, 2);
-    this.createPredators(constraintList2, "predator", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 3), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
-    this.createDangerousOrHerdables(constraintList3, "dangerous", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 5), 0.0f, 0.5f, 0.5f, 0.5f);
+    this.createPredators(constraintList2, "predator", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+    this.createDangerousOrHerdables(constraintList3, "dangerous", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), 0.0f, 0.5f, 0.5f, 0.5f);
     RandomMap.SetStatusText("", 0.9f);
-    this.createStragglerTrees(constraintList4, "straggler tree", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
+    this.createStragglerTrees(constraintList4, "straggler tree", this.GetResourcePerPlayerFromTable(this.mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
     TypeDistanceConstraint distanceConstraint26 = new TypeDistanceConstraint("berries avoid berries", "BerryBush", 40f);
     TypeDistanceConstraint distanceConstraint27 = new TypeDistanceConstraint("berries avoid hunt", this.huntableType, 12f);
     TypeDistanceConstraint distanceConstraint28 = new TypeDistanceConstraint("berries avoid trees", "tree", 8f);

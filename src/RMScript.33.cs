@@ -362,27 +362,27 @@ public partial class RMScript : RandomMap
         ////Resources
         SetStatusText("", 0.75f);
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), (xDir, zDir, index, count) =>
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), (xDir, zDir, index, count) =>
         createGoldMine(primaryGoldMineConstraints, $"GoldMine Quad: {index}", count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), (xDir, zDir, index, count) =>
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), (xDir, zDir, index, count) =>
             createStoneMine(primaryStoneMineConstraints, $"StoneMine Quad: {index}", count, 0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine));
 
         SetStatusText("", 0.8f);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), (xDir, zDir, index, count) =>
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), (xDir, zDir, index, count) =>
 createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, this.suggestedHuntableNum, this.suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir));
 
-        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, this.suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
-        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0, 0.5f, 0.5f, 0.5f);
+        createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, this.suggestedPredatorNum, 0, 0.5f, 0.5f, 0.5f);
+        createDangerousOrHerdables(dangerousConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0, 0.5f, 0.5f, 0.5f);
 
         SetStatusText("", 0.9f);
-        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0, 0.5f, 0.5f, 0.5f);
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), (xDir, zDir, index, count) =>
+        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0, 0.5f, 0.5f, 0.5f);
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), (xDir, zDir, index, count) =>
             createBerryTrees(berryTreeConstraints, $"Berry Quad: {index}", count, 5, 0f, 0.25f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir));
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9), (xDir, zDir, index, count) =>
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish), (xDir, zDir, index, count) =>
         createShoreFish(shoreFishConstraints, "shore fish " + index, count, 0, 0.3f, 0.5f + xDir * 0.25f, 0.5f + zDir * 0.25f));
 
         // All sides get a set of water fish, with the actual evenness of their placement controlled for by the mapResourcesTable.
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), (xDir, zDir, index, count) =>
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), (xDir, zDir, index, count) =>
         {
             createWaterFish(waterFishConstraints, "water fishL " + index, count, 0, 0.3f, 0.15f + xDir * 0.25f, 0.85f + zDir * 0.25f);
             createWaterFish(waterFishConstraints, "water fishR " + index, count, 0, 0.3f, 0.85f + xDir * 0.25f, 0.15f + zDir * 0.25f);

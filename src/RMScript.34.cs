@@ -180,12 +180,12 @@ public partial class RMScript : RandomMap
    RandomMap.SetStatusText("Generating four lakes... Act 4", 0.75f);
 
    // Gold and stone mines.
-   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,5), delegate(float xDir, float zDir, int index, int count) {
+   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.ePrimaryGoldMine), delegate(float xDir, float zDir, int index, int count) {
       createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0.0f, 0.2f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
    }
 );
 
-   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,7), delegate(float xDir, float zDir, int index, int count) {
+   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.ePrimaryStoneMine), delegate(float xDir, float zDir, int index, int count) {
       createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0.0f, 0.2f, 0.5f + (0.25f * xDir), 0.5f + (0.25f * zDir), mapMineSizes.eMaxMine);
    }
 );
@@ -236,23 +236,23 @@ public partial class RMScript : RandomMap
       playerHuntTrees.SetCreateHerd(true);
       playerHuntTrees.PlaceInArea(0, preyArea, 1);
    }
-   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,2), delegate(float xDir, float zDir, int index, int count) {
+   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.eHuntable), delegate(float xDir, float zDir, int index, int count) {
       createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, suggestedHuntableNum,suggestedHuntableNum+2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
    }
 );
 
    // Predators
-   createPredators(predatorConstraintArray, "predator", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,3), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+   createPredators(predatorConstraintArray, "predator", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.ePredator), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
 
-   createDangerousOrHerdables(dangerousConstraintArray, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,4), 0.0f, 0.5f, 0.5f, 0.5f);
+   createDangerousOrHerdables(dangerousConstraintArray, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);
    // Forests
    RandomMap.SetStatusText("Generating four lakes... Act 7", 0.9f);
 
    // Stragglers
-   createStragglerTrees(mediumBothConstraint, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,0), 0.0f, 0.5f, 0.5f, 0.5f);
+   createStragglerTrees(mediumBothConstraint, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
 
    // Berries
-   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,1), delegate(float xDir, float zDir, int index, int count) {
+   PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources,(int)mapResourceTypes.eBerryTree), delegate(float xDir, float zDir, int index, int count) {
       createBerryTrees(berryTreeConstraints, string.Format("Berry Quad: {0}",index), count, 5, 0.0f, 0.25f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
    }
 );

@@ -204,7 +204,7 @@ public partial class RMScript : RandomMap
 			primaryStoneMineConstraints.Add(duneVsObjects);
 
 			PlaceResourceInQuadrants(
-				GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), 
+				GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), 
 				(float xDir, float zDir, int index, int count) =>
 				{
 					createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0.0f,0.24f, .5f + .25f * xDir, .5f + .25f*zDir, mapMineSizes.eMaxMine);
@@ -213,17 +213,17 @@ public partial class RMScript : RandomMap
 			RandomMap.SetStatusText("", 0.8f);
 
 			// Predators are special-- they must spawn in very high numbers.
-			createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
+			createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, this.suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);
 
 			//dangerous huntables
 			PlaceResourceInQuadrants(
-				GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4),
+				GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable),
 				(float xDir, float zDir, int index, int count) =>
 				{
 					createDangerousOrHerdables(dangerousHuntableConstraints, string.Format("Dangerous Huntables Quad: {0}", index), count, 0.0f, 0.24f, .5f + .25f * xDir, .5f + .25f * zDir);
 			});
 
-			createStragglerTrees(startingstragglerTreesConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
+			createStragglerTrees(startingstragglerTreesConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
 
 			RandomMap.SetStatusText("", 0.6f);
 
@@ -256,7 +256,7 @@ public partial class RMScript : RandomMap
 
 			RandomMap.BuildAllAreas();
 
-			int baitDeerCount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2) / cNumberNonSpectatorPlayers;
+			int baitDeerCount = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable) / cNumberNonSpectatorPlayers;
 
 			///
 			/// Bait Deer Constraints

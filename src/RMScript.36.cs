@@ -184,7 +184,7 @@ public partial class RMScript : RandomMap
 
         RandomMap.SetStatusText("", 0.7f);  // 70%
         // --- Gold ---
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5), 
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine), 
 		(xDir, zDir, index, count) => {
 			createGoldMine(primaryGoldMineConstraints, "GoldMine Quad: " + index, 
 				count,
@@ -195,7 +195,7 @@ public partial class RMScript : RandomMap
 				mapMineSizes.eMaxMine);
         });
         // --- Stone ---
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), 
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), 
 		(xDir, zDir, index, count) => {
 			createStoneMine(primaryStoneMineConstraints, "StoneMine Quad: " + index, 
 				count,
@@ -208,7 +208,7 @@ public partial class RMScript : RandomMap
         
         RandomMap.SetStatusText("", 0.8f);  // 80%
 		// -- Huntables --
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), 
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), 
 		(xDir, zDir, index, count) => {
 			createSkirmishHuntables(huntableConstraints, "Huntables Quad: " + index, 
 				count,
@@ -224,7 +224,7 @@ public partial class RMScript : RandomMap
         
 		// -- Predators --
         createPredators(predatorConstraints, "predator", 
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3),
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
 			1, //static int minHerds,
 			suggestedPredatorNum, //static int maxHerds
 			.0f,
@@ -233,7 +233,7 @@ public partial class RMScript : RandomMap
 			(float)RandomMap.cPercentMax * .0001f);
         
 		// -- Dangerous / Herdables Either / Or --
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 
 		(xDir, zDir, index, count) => {
 			createDangerousOrHerdables(dangerousHuntableConstraions, "Dangerous Quad: " + index, 
 				count,
@@ -246,7 +246,7 @@ public partial class RMScript : RandomMap
 
 		
 		// -- Berry Bushes --
-        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 
+        createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 
 			4, //static int minBerryBushesPerPlayer
 			.0f,
 			.5f,
@@ -254,7 +254,7 @@ public partial class RMScript : RandomMap
 			(float)RandomMap.cPercentMax * .0001f);
 			
 		// -- Straggler Trees --
-        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0),
+        createStragglerTrees(stragglerTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree),
 			.0f,
 			.5f,
 			(float)RandomMap.cPercentMax * .0001f,

@@ -635,8 +635,8 @@ public partial class RMScript : RandomMap
       
       //Start: Back gold and stone mines on the sides in back
       SetStatusText("", 0.85f );
-      int goldMinesNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5)/cNumberNonSpectatorPlayers;
-      int stoneMinesNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7)/cNumberNonSpectatorPlayers;
+      int goldMinesNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine)/cNumberNonSpectatorPlayers;
+      int stoneMinesNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine)/cNumberNonSpectatorPlayers;
       
       Constraint avoidHuntMines = new TypeDistanceConstraint("mines avoid hunt", huntableType, 8);
       Constraint avoidTreeMines = new TypeDistanceConstraint("mines avoid trees", "tree", 10);
@@ -714,8 +714,8 @@ public partial class RMScript : RandomMap
       //End: Back gold and stone mines on the sides in back
       
       //Start: predator spawns in back and on both sides like mines
-      int predatorsNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3)/cNumberNonSpectatorPlayers;
-      int dangerousNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4)/cNumberNonSpectatorPlayers;
+      int predatorsNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator)/cNumberNonSpectatorPlayers;
+      int dangerousNumberPerPlayerFar = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable)/cNumberNonSpectatorPlayers;
       
       Constraint farFromTCpredator = new TypeDistanceConstraint("predators avoid players", "building", 60);
       Constraint hippoInZoneTeam1 = new AreaConstraint("predators spawn team 1 side", team1Area);
@@ -784,7 +784,7 @@ public partial class RMScript : RandomMap
       //End: Far predator and dangerous spawns
       //Start: farBerries
       SetStatusText("", 0.95f );
-      int farBerriesPerPlayerFatc = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1)/cNumberNonSpectatorPlayers;
+      int farBerriesPerPlayerFatc = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree)/cNumberNonSpectatorPlayers;
       
       
       Constraint AvoidHunt = new TypeDistanceConstraint("berries avoid hunt", huntableType, 12);
@@ -831,7 +831,7 @@ public partial class RMScript : RandomMap
       //Start: Straggler trees
       
       
-      createStragglerTrees(antelopeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.50f, 0.50f);
+      createStragglerTrees(antelopeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.50f, 0.50f);
       SetStatusText("", 1.0f );
       //End: Straggler trees
       

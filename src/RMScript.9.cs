@@ -105,13 +105,13 @@ public partial class RMScript : RandomMap
 
 
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),    //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),    //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0.0f, 0.2f, 0.500f + 0.2f * xDir, 0.500f + 0.2f * zDir, mapMineSizes.eMaxMine);
          });
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0.0f, 0.2f, 0.500f + 0.2f * xDir, 0.500f + 0.2f * zDir, mapMineSizes.eMaxMine);
@@ -133,13 +133,13 @@ public partial class RMScript : RandomMap
 
 
 
-        createSkirmishHuntables(huntableConstraints, "huntables", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), suggestedHuntableNum, suggestedHuntableNum + 2, 0.500f, 0.500f, 0.500f);
-        createPredators(predatorHuntConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0.0f, 0.500f, 0.500f, 0.5000f);
-        createDangerousOrHerdables(dangerousHuntConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.500f, 0.500f, 0.500f);
-        createStragglerTrees(strayTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.500f, 0.500f, 0.500f);
-        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0.0f, 0.5f, 0.5f, 0.500f);
+        createSkirmishHuntables(huntableConstraints, "huntables", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), suggestedHuntableNum, suggestedHuntableNum + 2, 0.500f, 0.500f, 0.500f);
+        createPredators(predatorHuntConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0.0f, 0.500f, 0.500f, 0.5000f);
+        createDangerousOrHerdables(dangerousHuntConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.500f, 0.500f, 0.500f);
+        createStragglerTrees(strayTreeConstraints, "straggler tree", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.500f, 0.500f, 0.500f);
+        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0.0f, 0.5f, 0.5f, 0.500f);
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9),  //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish),  //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createShoreFish(shoreFishConstraints, "shore fish " + index, count, 0.0f, 0.25f, 0.500f + xDir * 0.25f, 0.500f + zDir * 0.25f);
@@ -147,7 +147,7 @@ public partial class RMScript : RandomMap
          });
 
 
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10), //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish), //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createWaterFish(waterFishConstraints, "water fish " + index, count, 0.0f, 0.25f, 0.500f + xDir * 0.25f, 0.500f + zDir * 0.25f);
@@ -337,14 +337,14 @@ public partial class RMScript : RandomMap
         SetStatusText("", 0.7f);
 
         //Gold
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),    //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),    //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir, mapMineSizes.eMaxMine);
          });
 
         //Stone
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7), //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine), //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count, 0.0f, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir,  mapMineSizes.eMaxMine);
@@ -366,21 +366,21 @@ public partial class RMScript : RandomMap
         }
 
         //Huntables
-        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2), //Table, Index, Quaderants
+        PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable), //Table, Index, Quaderants
          (float xDir, float zDir, int index, int count) =>
          {
              createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir);
          });
 
         //Predators
-        createPredators(predatorHuntConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3), 1, suggestedPredatorNum, 0.0f, 0.500f, 0.500f, 0.500f);
-        createDangerousOrHerdables(dangerousHuntConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.500f, 0.500f, 0.500f);
+        createPredators(predatorHuntConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator), 1, suggestedPredatorNum, 0.0f, 0.500f, 0.500f, 0.500f);
+        createDangerousOrHerdables(dangerousHuntConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.500f, 0.500f, 0.500f);
 
         SetStatusText("", 0.9f);
 
         //Trees
         createStragglerTrees(strayTreeConstraints, "straggler tree", forestStragglerTrees, 0.0f, 0.500f, 0.500f, 0.500f);
-        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4, 0.0f, 0.5f, 0.5f, 0.500f);
+        createBerryTrees(berryTreeConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4, 0.0f, 0.5f, 0.5f, 0.500f);
 
         GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 

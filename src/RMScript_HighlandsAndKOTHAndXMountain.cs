@@ -77,7 +77,7 @@ public partial class RMScript : RandomMap
     SetStatusText("", 0.7f);
     // Place primary gold mines
     PlaceResourceInQuadrants(
-        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
           (float xDir, float zDir, int index, int count) =>
           {
             createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count,
@@ -87,7 +87,7 @@ public partial class RMScript : RandomMap
       );
     // Place stone mines
     PlaceResourceInQuadrants(
-        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+        GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
           (float xDir, float zDir, int index, int count) =>
           {
             createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count,
@@ -99,7 +99,7 @@ public partial class RMScript : RandomMap
     SetStatusText("", 0.8f);
     // Place huntables
     PlaceResourceInQuadrants(
-       GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+       GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
          (float xDir, float zDir, int index, int count) =>
          {
            createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count,
@@ -109,17 +109,17 @@ public partial class RMScript : RandomMap
      );
 
     createPredators(predatorAreaConstraints, "predator",
-                         GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3));
+                         GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator));
     createDangerousOrHerdables(dangerousAreaConstraints, "dangerous",
-                                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4));
+                                  GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable));
 
     createStragglerTrees(stragglerTreeConstraints, "straggler tree",
-                            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0));
+                            GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree));
 
-    createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 4);
+    createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 4);
 
-    createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 9));
-    createWaterFish(oceanFishConstraints, "fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 10));
+    createShoreFish(shoreFishConstraints, "shore fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eShoreFish));
+    createWaterFish(oceanFishConstraints, "fish", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eFish));
 
     GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);
 
@@ -314,7 +314,7 @@ public partial class RMScript : RandomMap
     SetStatusText("", 0.65f);
     // Place primary gold mines
     PlaceResourceInQuadrants(
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
         (float xDir, float zDir, int index, int count) =>
         {
           createGoldMine(primaryGoldMineConstraints, string.Format("GoldMine Quad: {0}", index), count,
@@ -324,7 +324,7 @@ public partial class RMScript : RandomMap
     );
        // Place stone mines
     PlaceResourceInQuadrants(
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
         (float xDir, float zDir, int index, int count) =>
         {
           createStoneMine(primaryStoneMineConstraints, string.Format("StoneMine Quad: {0}", index), count,
@@ -336,7 +336,7 @@ public partial class RMScript : RandomMap
     SetStatusText("", 0.8f);
     // Place huntables
     PlaceResourceInQuadrants(
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
         (float xDir, float zDir, int index, int count) =>
         {
           createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index), count, 
@@ -346,15 +346,15 @@ public partial class RMScript : RandomMap
     );       
  
     createPredators(predatorAreaConstraints, "predator", 
-                      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3)); 
+                      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator)); 
   
     createDangerousOrHerdables(dangerousAreaConstraints, "dangerous", 
-                                GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4));
+                                GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable));
 
     createStragglerTrees(stragglerTreeConstraints, "straggler tree",
-                          GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0));
+                          GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree));
 
-    createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 1), 5);
+    createBerryTrees(berryConstraints, "BerryBush", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eBerryTree), 5);
 
     
     GenerateNuggets("Standard", mClassPlayer, mQuestTargetClass, mClassCliff, true);

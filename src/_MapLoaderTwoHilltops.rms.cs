@@ -329,10 +329,10 @@ public partial class RMScript : RandomMap
 
     goldMineBList.Add(innerSpiralConstraint);
     createGoldMine(goldMineBList, "GoldMine2",
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 6), 0.05f, 0.18f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryGoldMine), 0.05f, 0.18f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
 
     createStoneMine(stoneMineBList, "StoneMine2",
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 8), 0f, 0.2f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryStoneMine), 0f, 0.2f, 0.5f, 0.5f, mapMineSizes.eMaxMine);
     #endregion
 
     #region Player Area (hunt & forest)
@@ -466,8 +466,8 @@ public partial class RMScript : RandomMap
 
     BuildAllAreas();
 
-    int numFarGoldMines = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5) / cNumberNonSpectatorPlayers;
-    int numFarStoneMines = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7) / cNumberNonSpectatorPlayers;
+    int numFarGoldMines = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine) / cNumberNonSpectatorPlayers;
+    int numFarStoneMines = GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine) / cNumberNonSpectatorPlayers;
 
     float cliffVsCliffMarginX = XMetersToFraction(cCliffVsCliffDist);
     float cliffVsCliffMarginZ = ZMetersToFraction(cCliffVsCliffDist);
@@ -546,10 +546,10 @@ public partial class RMScript : RandomMap
     // place Straggler tree
     centerStragglerTreeConstraints.Add(innerSpiralConstraint);
     createStragglerTrees(centerStragglerTreeConstraints, "straggler tree",
-      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 0), 0.0f, 0.5f, 0.5f, 0.5f);
+      GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eStragglerTree), 0.0f, 0.5f, 0.5f, 0.5f);
 
     //Quadrant1: Hunts
-    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+    PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
       (float xDir, float zDir, int index, int count) =>
    {
      this.createSkirmishHuntables(huntableConstraints, string.Format("Huntables Quad: {0}", index),
@@ -559,11 +559,11 @@ public partial class RMScript : RandomMap
    });
 
     // Predators
-    createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 3),
+    createPredators(predatorConstraints, "predator", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePredator),
       1, suggestedPredatorNum, 0.0f, 0.5f, 0.5f, 0.5f);// Wolf
 
     //dangerous
-    createDangerousOrHerdables(dangerousHuntableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), 0.0f, 0.5f, 0.5f, 0.5f);// Wildebeest
+    createDangerousOrHerdables(dangerousHuntableConstraints, "dangerous", GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), 0.0f, 0.5f, 0.5f, 0.5f);// Wildebeest
     #endregion
 
 

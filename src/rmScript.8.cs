@@ -248,7 +248,7 @@ public partial class RMScript : RandomMap {
 		createGoldMine(
 			goldConstraintList,
 			"GoldMine", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 5),// numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),// numPlayers
 			0.0f, // numClumps
 			0.5f, // distFromPlayer
 			0.5f, // xLoc
@@ -258,7 +258,7 @@ public partial class RMScript : RandomMap {
 		createStoneMine(
 			stoneConstraintList,
 			"StoneMine", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),// numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),// numPlayers
 			0.0f, // numClumps
 			0.5f, // distFromPlayer
 			0.5f, // xLoc
@@ -275,7 +275,7 @@ public partial class RMScript : RandomMap {
 		createGoldMine(
 			primaryGoldConstraintList,
 			"GoldMine2", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 6),// numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryGoldMine),// numPlayers
 			0.0f, // numClumps
 			0.5f, // distFromPlayer
 			0.5f, // xLoc
@@ -285,7 +285,7 @@ public partial class RMScript : RandomMap {
 		createStoneMine(
 			primaryStoneConstraintList,
 			"StoneMine2", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 8), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eSecondaryStoneMine), // numPlayers
 			0.0f, // numClumps
 			0.5f, // distFromPlayer
 			0.5f, // xLoc
@@ -296,7 +296,7 @@ public partial class RMScript : RandomMap {
 
 		//Huntables
 		deerConstraintList.Add(mInsideCanyon);
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
 			new QuadrantPlacement((xDir, zDir, index, count) => createSkirmishHuntables(deerConstraintList, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir))
 		);
 
@@ -304,7 +304,7 @@ public partial class RMScript : RandomMap {
 		predatorConstraintList.Add(mInsideCanyon);
 		createPredators(predatorConstraintList,
 			"predator", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 3), // numPlayers,
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.ePredator), // numPlayers,
 			1, // numGroups,
 			suggestedPredatorNum, // groupSize,
 			0.0f, // distFromPlayer
@@ -316,7 +316,7 @@ public partial class RMScript : RandomMap {
 		//Dangerous
 		createDangerousOrHerdables(dangerConstraintList,
 			"dangerous", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 4), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eDangerousHuntable), // numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // zLoc
@@ -328,7 +328,7 @@ public partial class RMScript : RandomMap {
 		stragglerConstraintList.Add(mInsideCanyon);
 		createStragglerTrees(stragglerConstraintList,
 			"straggler tree", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 0), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eStragglerTree), // numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // zLoc
@@ -336,7 +336,7 @@ public partial class RMScript : RandomMap {
 			);
 		createBerryTrees(berryConstraintList,
 			"BerryBush", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 1), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eBerryTree), // numPlayers
 			5, // numGroups
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
@@ -347,7 +347,7 @@ public partial class RMScript : RandomMap {
         // FISH
 		createShoreFish(fishConstraintList,
 			"shore fish", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 9), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eShoreFish), // numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // zLoc
@@ -832,7 +832,7 @@ public partial class RMScript : RandomMap {
 		SetStatusText("", 0.65f);
 
 		// GOLD
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 5),
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.ePrimaryGoldMine),
 			new QuadrantPlacement((xDir, zDir, index, count) => createGoldMine(
 				primaryGoldMineConstraints,
 				$"GoldMine Quad: {index}", // name
@@ -845,7 +845,7 @@ public partial class RMScript : RandomMap {
 			)
 		);
 
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 7),
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.ePrimaryStoneMine),
 			new QuadrantPlacement((xDir, zDir, index, count) => createStoneMine(
 				primaryStoneMineConstraints,
 				$"StoneMine Quad: {index}", // name
@@ -861,14 +861,14 @@ public partial class RMScript : RandomMap {
 		SetStatusText("", 0.80f);
 
 		// HUNTABLES
-		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 2),
+		PlaceResourceInQuadrants(GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eHuntable),
 			new QuadrantPlacement((xDir, zDir, index, count) => createSkirmishHuntables(huntableConstraints, $"Huntables Quad: {index}", count, suggestedHuntableNum, suggestedHuntableNum + 2, 0.24f, 0.5f + 0.25f * xDir, 0.5f + 0.25f * zDir))
 		);
 
 		//PREDATORS
 		createPredators(predatorConstraintList,
 			"predator", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 3), // numPlayers,
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.ePredator), // numPlayers,
 			1, // numGroups,
 			suggestedPredatorNum, // groupSize,
 			0.0f, // distFromPlayer
@@ -880,7 +880,7 @@ public partial class RMScript : RandomMap {
 		//Dangerous
 		createDangerousOrHerdables(dangerConstraintList,
 			"dangerous", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, 4), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable, settingMapResources, (int)mapResourceTypes.eDangerousHuntable), // numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // zLoc
@@ -892,7 +892,7 @@ public partial class RMScript : RandomMap {
 		// STRAGGLERS
 		createStragglerTrees(stragglerConstraintList,
 			"straggler tree", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 0),// numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eStragglerTree),// numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // zLoc
@@ -903,7 +903,7 @@ public partial class RMScript : RandomMap {
 		// MORE BERRY
 		createBerryTrees(berryConstraintList,
 			"BerryBush", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 1),// numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eBerryTree),// numPlayers
 			5, // numGroups
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
@@ -915,7 +915,7 @@ public partial class RMScript : RandomMap {
 		// FISH
 		createShoreFish(fishConstraintList,
 			"shore fish", // name
-			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, 9), // numPlayers
+			GetResourcePerPlayerFromTable(mapResourcesTable,settingMapResources, (int)mapResourceTypes.eShoreFish), // numPlayers
 			0.0f, // distFromPlayer
 			0.5f, // xLoc
 			0.5f, // yLoc
