@@ -102,7 +102,7 @@ public partial class RMScript : RandomMap
         placeMapPlayersStaggered(0.5f, 0.5f, 0.175f, -0.175f, 0.175f, 0.35f, 0.1125f, false,
                 defaultStaggeredOrder, defaultStaggeredOrder, true);
         CreatePlayerAreas(mClassPlayer, 100, false, false);
-        placeStartingResources((int)settingMapResources);
+        placeStartingResources(settingMapResources);
 
         SetStatusText("", 0.4f);
 

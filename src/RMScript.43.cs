@@ -1,6 +1,6 @@
 public partial class RMScript : RandomMap
 {
-    //1 the map loader's start, which the engine calls to generate the map chosen in the lobby
+    // The map loader's start, which the engine calls to generate the map chosen in the lobby
     public void GenerateMap()
     {
         RMScript.mapLoaderSettings settings = new RMScript.mapLoaderSettings(cNumberSkirmishTeams, cNumberSkirmishPlayerSlotsPerTeam);
@@ -8,7 +8,7 @@ public partial class RMScript : RandomMap
         RMScript.mapLoaderMapTypes settingMapType = (RMScript.mapLoaderMapTypes)settings.settingMapType;
         this.isMapSkirmish = true;
         this.setMapSizeArray(settingMapType);
-        RandomMap.SetMapSize((float)this.mapSizeArray[settings.settingMapSize], (float)this.mapSizeArray[settings.settingMapSize]);
+        RandomMap.SetMapSize(this.mapSizeArray[settings.settingMapSize], this.mapSizeArray[settings.settingMapSize]);
         this.setMapTerrain(settingMapType);
         this.mapResourcesTable = this.getMapResourcesTable(settingMapType);
         this.setMapTypeMapLoader(settingMapType, this.mapResourcesTable, settings.settingStartingResources, settings.settingMapResources, settings.settingFormation, settings.settingMapSize, (RMScript.mapLoaderGameModeTypes)settings.settingGameMode);
@@ -35,10 +35,9 @@ public partial class RMScript : RandomMap
         this.StartAIResignManager();
     }
 
-    //2
     private void createTriggersForRandomNumbers(int playerID, RMScript.mapLoaderAISettings ai)
     {
-        RandomMap.SwitchToTrigger(RandomMap.CreateTrigger("AI Random Numbers " + (object)playerID));
+        RandomMap.SwitchToTrigger(RandomMap.CreateTrigger("AI Random Numbers " + playerID));
         RandomMap.SetTriggerRunImmediately(true);
         int towerCount = RandomMap.RandInt(0, 15) - 9;
         this.TriggerEffect_AIFunc(playerID, "skirmishRandomTowerCount", towerCount);
@@ -95,7 +94,6 @@ public partial class RMScript : RandomMap
         this.TriggerEffect_AIFunc(playerID, "skirmishRandomStoneAmount", stoneAmount);
     }
 
-    //3
     private void StartAIResignManager()
     {
         CreateTrigger("RESIGN_MANAGER", true, false);
@@ -107,7 +105,6 @@ public partial class RMScript : RandomMap
         }
     }
 
-    //4
     private void getMapLoaderSettings(RMScript.mapLoaderSettings settings)
     {
         settings.settingMapType = (int)this.skirmishMapTypes[RandomMap.VariableGet("Settings-MapTypeDropdown", 0)];
@@ -124,21 +121,21 @@ public partial class RMScript : RandomMap
             if (RandomMap.GetPlayerTeam(index) == 1)
                 ++settings.settingAIOpponents;
         }
-        RandomMap.Info("Number of AI Opponents is: " + (object)settings.settingAIOpponents);
+        RandomMap.Info("Number of AI Opponents is: " + settings.settingAIOpponents);
         int num = 0;
         for (int index1 = 0; index1 < settings.settingNumTeams; ++index1)
         {
             num = 0;
             for (int index2 = 0; index2 < settings.settingNumPlayersPerTeam; ++index2)
             {
-                settings.aiSettings[index1, index2].settingAIName = RandomMap.VariableGet(string.Format("T{0}AI{1}Name", (object)(index1 + 1), (object)(num + 1)), "invalid");
-                settings.aiSettings[index1, index2].settingAICiv = RandomMap.VariableGet(string.Format("T{0}AI{1}Civ", (object)(index1 + 1), (object)(num + 1)), -1);
-                settings.aiSettings[index1, index2].settingAIDifficulty = RandomMap.VariableGet(string.Format("T{0}AI{1}Difficulty", (object)(index1 + 1), (object)(num + 1)), -1);
-                settings.aiSettings[index1, index2].settingAIFocus = RandomMap.VariableGet(string.Format("T{0}AI{1}Focus", (object)(index1 + 1), (object)(num + 1)), -1);
-                settings.aiSettings[index1, index2].settingAIStrategy = RandomMap.VariableGet(string.Format("T{0}AI{1}Strategy", (object)(index1 + 1), (object)(num + 1)), -1);
-                settings.aiSettings[index1, index2].settingAIID = RandomMap.VariableGet(string.Format("T{0}AI{1}ID", (object)(index1 + 1), (object)(num + 1)), -1);
+                settings.aiSettings[index1, index2].settingAIName = RandomMap.VariableGet(string.Format("T{0}AI{1}Name", index1 + 1, num + 1), "invalid");
+                settings.aiSettings[index1, index2].settingAICiv = RandomMap.VariableGet(string.Format("T{0}AI{1}Civ", index1 + 1, num + 1), -1);
+                settings.aiSettings[index1, index2].settingAIDifficulty = RandomMap.VariableGet(string.Format("T{0}AI{1}Difficulty", index1 + 1, num + 1), -1);
+                settings.aiSettings[index1, index2].settingAIFocus = RandomMap.VariableGet(string.Format("T{0}AI{1}Focus", index1 + 1, num + 1), -1);
+                settings.aiSettings[index1, index2].settingAIStrategy = RandomMap.VariableGet(string.Format("T{0}AI{1}Strategy", index1 + 1, num + 1), -1);
+                settings.aiSettings[index1, index2].settingAIID = RandomMap.VariableGet(string.Format("T{0}AI{1}ID", index1 + 1, num + 1), -1);
                 ++num;
-                RandomMap.Info("FETCHED DATA: AI Name:[" + settings.aiSettings[index1, index2].settingAIName + "], AI CIV:[" + (object)settings.aiSettings[index1, index2].settingAICiv + "], AI Difficulty:[" + (object)settings.aiSettings[index1, index2].settingAIDifficulty + "], AI Focus:[" + (object)settings.aiSettings[index1, index2].settingAIFocus + "], AI Strategy:[" + (object)settings.aiSettings[index1, index2].settingAIStrategy + "] ");
+                RandomMap.Info("FETCHED DATA: AI Name:[" + settings.aiSettings[index1, index2].settingAIName + "], AI CIV:[" + settings.aiSettings[index1, index2].settingAICiv + "], AI Difficulty:[" + settings.aiSettings[index1, index2].settingAIDifficulty + "], AI Focus:[" + settings.aiSettings[index1, index2].settingAIFocus + "], AI Strategy:[" + settings.aiSettings[index1, index2].settingAIStrategy + "] ");
             }
         }
         if (settings.settingMapType == 44)
@@ -151,10 +148,9 @@ public partial class RMScript : RandomMap
             settings.settingStartingResources = RandomMap.RandInt(0, 3);
         if (settings.settingAgeCap == 3)
             settings.settingAgeCap = RandomMap.RandInt(0, 2);
-        RandomMap.Info("FETCHED DATA: StartingResources:[" + (object)settings.settingStartingResources + "], MapType:[" + (object)settings.settingMapType + "], MapSize:[" + (object)settings.settingMapSize + "], MapResources:[" + (object)settings.settingMapResources + "], AI Allies:[" + (object)settings.settingAIAllies + "] ");
+        RandomMap.Info("FETCHED DATA: StartingResources:[" + settings.settingStartingResources + "], MapType:[" + settings.settingMapType + "], MapSize:[" + settings.settingMapSize + "], MapResources:[" + settings.settingMapResources + "], AI Allies:[" + settings.settingAIAllies + "] ");
     }
 
-    //6
     private void setMapReveal(RMScript.mapRevealOptions settingMapReveal)
     {
         switch (settingMapReveal)
@@ -322,7 +318,6 @@ public partial class RMScript : RandomMap
         }
     }
 
-    //8
     private void setMapTerrain(
     RMScript.mapLoaderMapTypes settingMapType)
     {
@@ -463,7 +458,6 @@ public partial class RMScript : RandomMap
         }
     }
 
-    //9
     private void setMapTypeMapLoader(
     RMScript.mapLoaderMapTypes settingMapType,
     int[,] mapResourcesTable,
@@ -610,7 +604,7 @@ public partial class RMScript : RandomMap
         }
     }
 
-    //5 the resources table of each map type, whose columns follow mapResourceTypes
+    // The resources table of each map type, whose columns follow mapResourceTypes
     private int[,] getMapResourcesTable(RMScript.mapLoaderMapTypes settingMapType)
     {
         switch (settingMapType)
