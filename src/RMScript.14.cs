@@ -35,12 +35,12 @@ public partial class RMScript : RandomMap {
                                                                 1.0f -xBufferDistance, 1.0f-zBufferDistance);
         forestClose2EdgeConstraint.SetBufferDistance(4.0f);
 
-        List<Constraint> constraint;
-        constraint = new List<Constraint>() {mFarPlayerConstraint, mCliffVscliff};
-        List<Constraint> constraint2;
-        constraint2= new List<Constraint>() {mCliffVscliff, mFarPlayerConstraint};
-        List<Constraint> constraint3;
-        constraint3= new List<Constraint>() {mCliffVscliff, mFarPlayerConstraint};
+        List<Constraint> westCliffConstraints;
+        westCliffConstraints = new List<Constraint>() {mFarPlayerConstraint, mCliffVscliff};
+        List<Constraint> eastCliffConstraints;
+        eastCliffConstraints= new List<Constraint>() {mCliffVscliff, mFarPlayerConstraint};
+        List<Constraint> topBottomCliffConstraints;
+        topBottomCliffConstraints= new List<Constraint>() {mCliffVscliff, mFarPlayerConstraint};
         List<Constraint> gold = new List<Constraint>();
         gold.Add(mAvoidAll);
         gold.Add(mForestAvoidWater);
@@ -102,10 +102,10 @@ public partial class RMScript : RandomMap {
         // Cliffs
         InfluenceSegment segment1Influence = new InfluenceSegment(0.38f, 0.62f, 0.0f, 1.0f);
         InfluenceSegment segment2Influence = new InfluenceSegment(0.62f, 0.38f, 1.0f, 0.0f);
-        createShelteredPassCliffWithRamps(constraint, "west cliff", segment1Influence, 0.25f,0.75f, 0.25f/*RampOne*/, 0.75f/*RampTwo*/);
-        createShelteredPassCliffWithRamps(constraint2, "east cliff", segment2Influence, 0.75f,0.25f, 0.3f, 0.7f);
-        createCliffs (constraint3, "top cliff", 1, 0.0075f, 0.0075f, cliffType, 1, 1.0f, 0.1f, 1.0f, 1, 0, 0, 0, 0.0f, 0.4f, 10, -8f, 0.8f, 0.8f,false, baseMix, 0.575f, 0.575f, false, null);
-        createCliffs (constraint3, "bottom cliff", 1, 0.0075f, 0.0075f, cliffType, 1, 1.0f, 0.1f, 1.0f, 1, 0, 0, 0, 0.0f, 0.4f, 10, -8f, 0.8f, 0.8f,false, baseMix, 0.425f, 0.425f, false, null);
+        createShelteredPassCliffWithRamps(westCliffConstraints, "west cliff", segment1Influence, 0.25f,0.75f, 0.25f/*RampOne*/, 0.75f/*RampTwo*/);
+        createShelteredPassCliffWithRamps(eastCliffConstraints, "east cliff", segment2Influence, 0.75f,0.25f, 0.3f, 0.7f);
+        createCliffs (topBottomCliffConstraints, "top cliff", 1, 0.0075f, 0.0075f, cliffType, 1, 1.0f, 0.1f, 1.0f, 1, 0, 0, 0, 0.0f, 0.4f, 10, -8f, 0.8f, 0.8f,false, baseMix, 0.575f, 0.575f, false, null);
+        createCliffs (topBottomCliffConstraints, "bottom cliff", 1, 0.0075f, 0.0075f, cliffType, 1, 1.0f, 0.1f, 1.0f, 1, 0, 0, 0, 0.0f, 0.4f, 10, -8f, 0.8f, 0.8f,false, baseMix, 0.425f, 0.425f, false, null);
         SetStatusText("", 0.6f);
         int forestCount = mapSizeArray[settingMapSize] / (18-settingMapSize);
         float zFraction2;
@@ -118,20 +118,20 @@ public partial class RMScript : RandomMap {
                     createForest(player2forestConstraints, "player 2 Forest", 1, 0.005f, 0.005f, forestType, forestTreeDensity, 0f, 0, 2, 4, 5, 10, 0.15f, 4, 0.49f, 0.275f, false, 0, true);
                 }
                 else{
-                    Area area2 = new Area("no p1 blocker forests");
-                        area2.SetLocation(0.49f, 0.75f);
-                        area2.SetSize(0.0075f, 0.0075f);
-                        area2.SetCoherence(1.0f);
-                    area2.Build();
-                    Constraint forestvsArea2 = new AreaDistanceConstraint("p1 no blocker constraint", area2, 10);
-                    forestConstraints.Add(forestvsArea2);
-                    Area area3 = new Area("no p2 blocker forests");
-                        area3.SetLocation(0.49f, 0.275f);
-                        area3.SetSize(0.0075f, 0.0075f);
-                        area3.SetCoherence(1.0f);
-                    area3.Build();
-                    Constraint forestvsArea3 = new AreaDistanceConstraint("p2 no blocker constraint", area3, 10);
-                    forestConstraints.Add(forestvsArea3);
+                    Area noP1BlockerForests = new Area("no p1 blocker forests");
+                        noP1BlockerForests.SetLocation(0.49f, 0.75f);
+                        noP1BlockerForests.SetSize(0.0075f, 0.0075f);
+                        noP1BlockerForests.SetCoherence(1.0f);
+                    noP1BlockerForests.Build();
+                    Constraint forestVsNoP1BlockerForests = new AreaDistanceConstraint("p1 no blocker constraint", noP1BlockerForests, 10);
+                    forestConstraints.Add(forestVsNoP1BlockerForests);
+                    Area noP2BlockerForests = new Area("no p2 blocker forests");
+                        noP2BlockerForests.SetLocation(0.49f, 0.275f);
+                        noP2BlockerForests.SetSize(0.0075f, 0.0075f);
+                        noP2BlockerForests.SetCoherence(1.0f);
+                    noP2BlockerForests.Build();
+                    Constraint forestVsNoP2BlockerForests = new AreaDistanceConstraint("p2 no blocker constraint", noP2BlockerForests, 10);
+                    forestConstraints.Add(forestVsNoP2BlockerForests);
                 }
             }
         }

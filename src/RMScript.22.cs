@@ -344,47 +344,47 @@ public partial class RMScript : RandomMap
 		
 		// trees
 		for (int i = 0; i < cNumberNonSpectatorPlayers * 4 + 6; i++) {
-			Area area1 = new Area("team 1 trees" + i.ToString());
+			Area team1Trees = new Area("team 1 trees" + i.ToString());
 			
-			area1.SetSize(AreaTilesToFraction(85), AreaTilesToFraction(90));
-			area1.SetCoherence(0.55f);
+			team1Trees.SetSize(AreaTilesToFraction(85), AreaTilesToFraction(90));
+			team1Trees.SetCoherence(0.55f);
 
-			area1.SetForestType(forestType);
-			area1.SetForestDensity(1.0f);
-			area1.SetForestClumpiness(0.0f);
-			area1.SetForestUnderbrush(0.0f);
+			team1Trees.SetForestType(forestType);
+			team1Trees.SetForestDensity(1.0f);
+			team1Trees.SetForestClumpiness(0.0f);
+			team1Trees.SetForestUnderbrush(0.0f);
 			
-			area1.AddConstraint(mTreesAvoidTreeClass);
-			area1.AddConstraint(mTreesAvoidCliff);
-			area1.AddConstraint(mTreesAvoidPlayer);
-			area1.AddConstraint(mTreesAvoidWater);
-			area1.AddConstraint(mTreesAvoidHunt);
-			area1.AddConstraint(mTreesAvoidHazard);
+			team1Trees.AddConstraint(mTreesAvoidTreeClass);
+			team1Trees.AddConstraint(mTreesAvoidCliff);
+			team1Trees.AddConstraint(mTreesAvoidPlayer);
+			team1Trees.AddConstraint(mTreesAvoidWater);
+			team1Trees.AddConstraint(mTreesAvoidHunt);
+			team1Trees.AddConstraint(mTreesAvoidHazard);
 			
-			area1.AddToClass(classTreesClass);
+			team1Trees.AddToClass(classTreesClass);
 
-			area1.Build();
+			team1Trees.Build();
 			
-			Area area2 = new Area("team 2 trees" + i.ToString());
+			Area team2Trees = new Area("team 2 trees" + i.ToString());
 			
-			area2.SetSize(AreaTilesToFraction(65), AreaTilesToFraction(110));
-			area2.SetCoherence(0.55f);
+			team2Trees.SetSize(AreaTilesToFraction(65), AreaTilesToFraction(110));
+			team2Trees.SetCoherence(0.55f);
 
-			area2.SetForestType(forestType);
-			area2.SetForestDensity(1.0f);
-			area2.SetForestClumpiness(0.0f);
-			area2.SetForestUnderbrush(0.0f);
+			team2Trees.SetForestType(forestType);
+			team2Trees.SetForestDensity(1.0f);
+			team2Trees.SetForestClumpiness(0.0f);
+			team2Trees.SetForestUnderbrush(0.0f);
 	
-			area2.AddConstraint(mTreesAvoidTreeClass);
-			area2.AddConstraint(mTreesAvoidCliff);
-			area2.AddConstraint(mTreesAvoidPlayer);
-			area2.AddConstraint(mTreesAvoidWater);
-			area2.AddConstraint(mTreesAvoidHunt);
-			area2.AddConstraint(mTreesAvoidCliff2);
+			team2Trees.AddConstraint(mTreesAvoidTreeClass);
+			team2Trees.AddConstraint(mTreesAvoidCliff);
+			team2Trees.AddConstraint(mTreesAvoidPlayer);
+			team2Trees.AddConstraint(mTreesAvoidWater);
+			team2Trees.AddConstraint(mTreesAvoidHunt);
+			team2Trees.AddConstraint(mTreesAvoidCliff2);
 
-			area2.AddToClass(classTreesClass);
+			team2Trees.AddToClass(classTreesClass);
 
-			area2.Build();
+			team2Trees.Build();
 		}	
 
 		TerrainDistanceConstraint mPredatorAvoidWater = new TerrainDistanceConstraint("predators avoid water", "water", true, 12.0f);

@@ -73,29 +73,29 @@ public partial class RMScript : RandomMap
 			Constraint avoidSplitEachother = new ClassDistanceConstraint("split map avoid each other", splitClass, 25.0f);
 
 			// The Dune, put these here so we can establish the height of the land
-			Area area1 = new Area("Dune");
-			area1.SetWarnFailure(false);
-			area1.SetBaseHeight(8.0f);
-			area1.SetElevationEdgeFalloffDist(10);
-			area1.SetSize(0.2f, 0.2f);
-			area1.SetElevationType(ElevationType.ELEVATION_FLAT);
-			area1.SetCoherence(0.65f);
-			area1.SetSmoothDistance(5);
-			area1.SetElevationRelative(true);
-			area1.SetHeightBlend(3);
-			area1.AddToClass(splitClass);
-			area1.SetLocation(0.5f, 0.5f);
-			area1.AddInfluenceSegment(0.75f, 0.25f, 1.0f, 0.0f); // top right
-			area1.AddInfluenceSegment(0.25f, 0.75f, 0.75f, 0.25f); // center bottom
-			area1.AddInfluenceSegment(0.0f, 1.0f, 0.25f, 0.75f); // bottom left
-			area1.Build();
+			Area dune = new Area("Dune");
+			dune.SetWarnFailure(false);
+			dune.SetBaseHeight(8.0f);
+			dune.SetElevationEdgeFalloffDist(10);
+			dune.SetSize(0.2f, 0.2f);
+			dune.SetElevationType(ElevationType.ELEVATION_FLAT);
+			dune.SetCoherence(0.65f);
+			dune.SetSmoothDistance(5);
+			dune.SetElevationRelative(true);
+			dune.SetHeightBlend(3);
+			dune.AddToClass(splitClass);
+			dune.SetLocation(0.5f, 0.5f);
+			dune.AddInfluenceSegment(0.75f, 0.25f, 1.0f, 0.0f); // top right
+			dune.AddInfluenceSegment(0.25f, 0.75f, 0.75f, 0.25f); // center bottom
+			dune.AddInfluenceSegment(0.0f, 1.0f, 0.25f, 0.75f); // bottom left
+			dune.Build();
 
-			AreaDistanceConstraint duneVsObjects = new AreaDistanceConstraint("avoid Dune", area1, 10.0f);
+			AreaDistanceConstraint duneVsObjects = new AreaDistanceConstraint("avoid Dune", dune, 10.0f);
 
 			///
 			/// SocialStartingGold Constraints
-			AreaMaxDistanceConstraint nearDune = new AreaMaxDistanceConstraint("5.0f close to the Dune", area1, 5.0f);
-			AreaConstraint onDune = new AreaConstraint("gold on the Dune", area1);
+			AreaMaxDistanceConstraint nearDune = new AreaMaxDistanceConstraint("5.0f close to the Dune", dune, 5.0f);
+			AreaConstraint onDune = new AreaConstraint("gold on the Dune", dune);
 
 			///
 			/// Starting Resources

@@ -123,19 +123,19 @@ public partial class RMScript : RandomMap
         }
         RandomMap.Info("Number of AI Opponents is: " + settings.settingAIOpponents);
         int num = 0;
-        for (int index1 = 0; index1 < settings.settingNumTeams; ++index1)
+        for (int teamIndex = 0; teamIndex < settings.settingNumTeams; ++teamIndex)
         {
             num = 0;
-            for (int index2 = 0; index2 < settings.settingNumPlayersPerTeam; ++index2)
+            for (int slotIndex = 0; slotIndex < settings.settingNumPlayersPerTeam; ++slotIndex)
             {
-                settings.aiSettings[index1, index2].settingAIName = RandomMap.VariableGet(string.Format("T{0}AI{1}Name", index1 + 1, num + 1), "invalid");
-                settings.aiSettings[index1, index2].settingAICiv = RandomMap.VariableGet(string.Format("T{0}AI{1}Civ", index1 + 1, num + 1), -1);
-                settings.aiSettings[index1, index2].settingAIDifficulty = RandomMap.VariableGet(string.Format("T{0}AI{1}Difficulty", index1 + 1, num + 1), -1);
-                settings.aiSettings[index1, index2].settingAIFocus = RandomMap.VariableGet(string.Format("T{0}AI{1}Focus", index1 + 1, num + 1), -1);
-                settings.aiSettings[index1, index2].settingAIStrategy = RandomMap.VariableGet(string.Format("T{0}AI{1}Strategy", index1 + 1, num + 1), -1);
-                settings.aiSettings[index1, index2].settingAIID = RandomMap.VariableGet(string.Format("T{0}AI{1}ID", index1 + 1, num + 1), -1);
+                settings.aiSettings[teamIndex, slotIndex].settingAIName = RandomMap.VariableGet(string.Format("T{0}AI{1}Name", teamIndex + 1, num + 1), "invalid");
+                settings.aiSettings[teamIndex, slotIndex].settingAICiv = RandomMap.VariableGet(string.Format("T{0}AI{1}Civ", teamIndex + 1, num + 1), -1);
+                settings.aiSettings[teamIndex, slotIndex].settingAIDifficulty = RandomMap.VariableGet(string.Format("T{0}AI{1}Difficulty", teamIndex + 1, num + 1), -1);
+                settings.aiSettings[teamIndex, slotIndex].settingAIFocus = RandomMap.VariableGet(string.Format("T{0}AI{1}Focus", teamIndex + 1, num + 1), -1);
+                settings.aiSettings[teamIndex, slotIndex].settingAIStrategy = RandomMap.VariableGet(string.Format("T{0}AI{1}Strategy", teamIndex + 1, num + 1), -1);
+                settings.aiSettings[teamIndex, slotIndex].settingAIID = RandomMap.VariableGet(string.Format("T{0}AI{1}ID", teamIndex + 1, num + 1), -1);
                 ++num;
-                RandomMap.Info("FETCHED DATA: AI Name:[" + settings.aiSettings[index1, index2].settingAIName + "], AI CIV:[" + settings.aiSettings[index1, index2].settingAICiv + "], AI Difficulty:[" + settings.aiSettings[index1, index2].settingAIDifficulty + "], AI Focus:[" + settings.aiSettings[index1, index2].settingAIFocus + "], AI Strategy:[" + settings.aiSettings[index1, index2].settingAIStrategy + "] ");
+                RandomMap.Info("FETCHED DATA: AI Name:[" + settings.aiSettings[teamIndex, slotIndex].settingAIName + "], AI CIV:[" + settings.aiSettings[teamIndex, slotIndex].settingAICiv + "], AI Difficulty:[" + settings.aiSettings[teamIndex, slotIndex].settingAIDifficulty + "], AI Focus:[" + settings.aiSettings[teamIndex, slotIndex].settingAIFocus + "], AI Strategy:[" + settings.aiSettings[teamIndex, slotIndex].settingAIStrategy + "] ");
             }
         }
         if (settings.settingMapType == 44)
