@@ -180,8 +180,8 @@ public partial class RMScript : RandomMap
     placeMapPlayersSpiralValley(gameMode);
     placeStartingResources(settingMapResources);
 
-    Constraint splitMapConstraint = new TerrainDistanceConstraint("split map avoid cliffs", "land", false, 8f);
-    Constraint splitMapConstraint2 = new ClassDistanceConstraint("split map avoid each other", classSplitMap, 50f);
+    Constraint splitMapAvoidCliffs = new TerrainDistanceConstraint("split map avoid cliffs", "land", false, 8f);
+    Constraint splitMapAvoidEachOther = new ClassDistanceConstraint("split map avoid each other", classSplitMap, 50f);
 
 
     Area innerSpiral;
@@ -340,67 +340,67 @@ public partial class RMScript : RandomMap
     {
 
 
-      Area area = new Area("player hunt area " + i);
-      area.SetSize(AreaTilesToFraction(1200), AreaTilesToFraction(1200));
-      area.SetLocation(PlayerLocXFraction(i), PlayerLocZFraction(i));
-      area.SetCoherence(1.0f);
-      area.Build();
-      Constraint constraint1 = new EdgeMaxDistanceConstraint("player hunt near player " + i, area, 1.0f);
-      Area area2 = new Area("player hunt location " + i);
-      area2.SetSize(AreaTilesToFraction(5), AreaTilesToFraction(5));
-      area2.SetTerrainType(selectedData.ForestTerrainTexture);
-      area2.SetCoherence(1.0f);
-      area2.AddConstraint(constraint1);
-      area2.AddConstraint(mDeerVsTree);
-      area2.AddConstraint(mShortAvoidCliff);
-      area2.Build();
+      Area playerHuntArea = new Area("player hunt area " + i);
+      playerHuntArea.SetSize(AreaTilesToFraction(1200), AreaTilesToFraction(1200));
+      playerHuntArea.SetLocation(PlayerLocXFraction(i), PlayerLocZFraction(i));
+      playerHuntArea.SetCoherence(1.0f);
+      playerHuntArea.Build();
+      Constraint huntNearPlayer = new EdgeMaxDistanceConstraint("player hunt near player " + i, playerHuntArea, 1.0f);
+      Area playerHuntLocation = new Area("player hunt location " + i);
+      playerHuntLocation.SetSize(AreaTilesToFraction(5), AreaTilesToFraction(5));
+      playerHuntLocation.SetTerrainType(selectedData.ForestTerrainTexture);
+      playerHuntLocation.SetCoherence(1.0f);
+      playerHuntLocation.AddConstraint(huntNearPlayer);
+      playerHuntLocation.AddConstraint(mDeerVsTree);
+      playerHuntLocation.AddConstraint(mShortAvoidCliff);
+      playerHuntLocation.Build();
       float xLoc = 0f;
       float zLoc = 0f;
-      area2.GetLocation(ref xLoc, ref zLoc);
-      Area area3 = new Area("player hunt terrain " + i);
-      area3.SetSize(AreaTilesToFraction(60), AreaTilesToFraction(80));
-      area3.SetLocation(xLoc, zLoc);
-      area3.SetTerrainType(selectedData.ForestTerrainTexture);
-      area3.SetCoherence(0.6f);
-      area3.Build();
-      Area area4 = new Area("player hunt terrain2 " + i);
-      area4.SetSize(AreaTilesToFraction(80), AreaTilesToFraction(60));
-      area4.SetLocation(xLoc, zLoc);
-      area4.SetTerrainType(selectedData.ForestTerrainTexture);
-      area4.SetCoherence(0.6f);
-      area4.Build();
-      ObjectDef objectDef = new ObjectDef("player hunt " + i);
-      objectDef.AddItem(huntableType, 1, 1f);
-      objectDef.SetCreateHerd(true);
-      objectDef.PlaceInArea(0, area3, 6);
-      ObjectDef objectDef2 = new ObjectDef("player hunt trees2 " + i);
-      objectDef2.AddItem(selectedData.StragglerTreeType, RandInt(2, 4), 7f);
-      objectDef2.SetCreateHerd(true);
-      objectDef2.PlaceInArea(0, area3, 1);
-      ObjectDef objectDef3 = new ObjectDef("player hunt " + i);
-      objectDef3.AddItem(huntableType, 1, 1f);
-      objectDef3.SetCreateHerd(true);
-      objectDef3.PlaceInArea(0, area4, 6);
-      ObjectDef objectDef4 = new ObjectDef("player hunt trees2 " + i);
-      objectDef4.AddItem(selectedData.StragglerTreeType, RandInt(2, 4), 7f);
-      objectDef4.SetCreateHerd(true);
-      objectDef4.PlaceInArea(0, area4, 1);
+      playerHuntLocation.GetLocation(ref xLoc, ref zLoc);
+      Area playerHuntTerrain = new Area("player hunt terrain " + i);
+      playerHuntTerrain.SetSize(AreaTilesToFraction(60), AreaTilesToFraction(80));
+      playerHuntTerrain.SetLocation(xLoc, zLoc);
+      playerHuntTerrain.SetTerrainType(selectedData.ForestTerrainTexture);
+      playerHuntTerrain.SetCoherence(0.6f);
+      playerHuntTerrain.Build();
+      Area playerHuntTerrain2 = new Area("player hunt terrain2 " + i);
+      playerHuntTerrain2.SetSize(AreaTilesToFraction(80), AreaTilesToFraction(60));
+      playerHuntTerrain2.SetLocation(xLoc, zLoc);
+      playerHuntTerrain2.SetTerrainType(selectedData.ForestTerrainTexture);
+      playerHuntTerrain2.SetCoherence(0.6f);
+      playerHuntTerrain2.Build();
+      ObjectDef playerHunt = new ObjectDef("player hunt " + i);
+      playerHunt.AddItem(huntableType, 1, 1f);
+      playerHunt.SetCreateHerd(true);
+      playerHunt.PlaceInArea(0, playerHuntTerrain, 6);
+      ObjectDef playerHuntTrees = new ObjectDef("player hunt trees2 " + i);
+      playerHuntTrees.AddItem(selectedData.StragglerTreeType, RandInt(2, 4), 7f);
+      playerHuntTrees.SetCreateHerd(true);
+      playerHuntTrees.PlaceInArea(0, playerHuntTerrain, 1);
+      ObjectDef playerHunt2 = new ObjectDef("player hunt " + i);
+      playerHunt2.AddItem(huntableType, 1, 1f);
+      playerHunt2.SetCreateHerd(true);
+      playerHunt2.PlaceInArea(0, playerHuntTerrain2, 6);
+      ObjectDef playerHuntTrees2 = new ObjectDef("player hunt trees2 " + i);
+      playerHuntTrees2.AddItem(selectedData.StragglerTreeType, RandInt(2, 4), 7f);
+      playerHuntTrees2.SetCreateHerd(true);
+      playerHuntTrees2.PlaceInArea(0, playerHuntTerrain2, 1);
     }
     Class classBonusSheeps = new Class("bonus sheep class");
-    Constraint constraint2 = new AreaConstraint("sheep stay In quarry", innerSpiral);
-    Constraint constraint3 = new ClassDistanceConstraint("bonus sheep avoid sheep", classBonusSheeps, 40f);
+    Constraint sheepStayInQuarry = new AreaConstraint("sheep stay In quarry", innerSpiral);
+    Constraint bonusSheepAvoidSheep = new ClassDistanceConstraint("bonus sheep avoid sheep", classBonusSheeps, 40f);
 
     for (int j = 0; j < 1 + cNumberNonSpectatorPlayers; ++j)
     {
-      ObjectDef objectDef5 = new ObjectDef("bonus sheep" + j);
-      objectDef5.AddItem(selectedData.HerdableType, 3, 5f);
-      objectDef5.SetMinDistance(XFractionToMeters(0f));
-      objectDef5.SetMaxDistance(XFractionToMeters(0.5f));
-      objectDef5.AddConstraint(mAvoidCliff);
-      objectDef5.AddConstraint(constraint2);
-      objectDef5.AddConstraint(constraint3);
-      objectDef5.AddToClass(classBonusSheeps);
-      objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, 1);
+      ObjectDef bonusSheep = new ObjectDef("bonus sheep" + j);
+      bonusSheep.AddItem(selectedData.HerdableType, 3, 5f);
+      bonusSheep.SetMinDistance(XFractionToMeters(0f));
+      bonusSheep.SetMaxDistance(XFractionToMeters(0.5f));
+      bonusSheep.AddConstraint(mAvoidCliff);
+      bonusSheep.AddConstraint(sheepStayInQuarry);
+      bonusSheep.AddConstraint(bonusSheepAvoidSheep);
+      bonusSheep.AddToClass(classBonusSheeps);
+      bonusSheep.PlaceAtLoc(0, 0.5f, 0.5f, 1);
     }
     #endregion
     SetStatusText("", 0.6f);
@@ -450,16 +450,16 @@ public partial class RMScript : RandomMap
     areaLeftColumn.SetSize(0.05f, 0.4f);
     areaLeftColumn.SetLocation(0.0f, 0.5f);
     areaLeftColumn.SetCoherence(1.0f);
-    areaLeftColumn.AddConstraint(splitMapConstraint);
-    areaLeftColumn.AddConstraint(splitMapConstraint2);
+    areaLeftColumn.AddConstraint(splitMapAvoidCliffs);
+    areaLeftColumn.AddConstraint(splitMapAvoidEachOther);
     areaLeftColumn.AddToClass(classSplitMap);
 
     Area areaRightColumn = new Area("split map team 2");
     areaRightColumn.SetSize(0.05f, 0.4f);
     areaRightColumn.SetLocation(1.0f, 0.5f);
     areaRightColumn.SetCoherence(1.0f);
-    areaRightColumn.AddConstraint(splitMapConstraint);
-    areaRightColumn.AddConstraint(splitMapConstraint2);
+    areaRightColumn.AddConstraint(splitMapAvoidCliffs);
+    areaRightColumn.AddConstraint(splitMapAvoidEachOther);
     areaRightColumn.AddToClass(classSplitMap);
 
 
@@ -485,59 +485,59 @@ public partial class RMScript : RandomMap
     Constraint farMinesAvoidStone = new TypeDistanceConstraint("stone avoid stone", "stone", 60.0f);
     Constraint stoneAvoidGold = new TypeDistanceConstraint("stone avoid gold", "gold", 10.0f);
 
-    ObjectDef objectDef6 = new ObjectDef("far spawn gold mines team 1");
-    objectDef6.AddItem("MineGold", 1, 1f);
-    objectDef6.SetMinDistance(XFractionToMeters(0f));
-    objectDef6.SetMaxDistance(XFractionToMeters(0.5f));
-    objectDef6.AddConstraint(farMinesAvoidEdge);
-    objectDef6.AddConstraint(farMinesAvoidHunt);
-    objectDef6.AddConstraint(farMinesAvoidTrees);
-    objectDef6.AddConstraint(mForestVsResources);
-    objectDef6.AddConstraint(farMinesPlayerArea1Constraint);
-    objectDef6.AddConstraint(farMinesAvoidGold);
-    objectDef6.AddConstraint(mAvoidForest);
-    objectDef6.PlaceAtLoc(0, 0.5f, 0.5f, numFarGoldMines + cNumberNonSpectatorPlayers - 1);
+    ObjectDef farGoldMinesTeam1 = new ObjectDef("far spawn gold mines team 1");
+    farGoldMinesTeam1.AddItem("MineGold", 1, 1f);
+    farGoldMinesTeam1.SetMinDistance(XFractionToMeters(0f));
+    farGoldMinesTeam1.SetMaxDistance(XFractionToMeters(0.5f));
+    farGoldMinesTeam1.AddConstraint(farMinesAvoidEdge);
+    farGoldMinesTeam1.AddConstraint(farMinesAvoidHunt);
+    farGoldMinesTeam1.AddConstraint(farMinesAvoidTrees);
+    farGoldMinesTeam1.AddConstraint(mForestVsResources);
+    farGoldMinesTeam1.AddConstraint(farMinesPlayerArea1Constraint);
+    farGoldMinesTeam1.AddConstraint(farMinesAvoidGold);
+    farGoldMinesTeam1.AddConstraint(mAvoidForest);
+    farGoldMinesTeam1.PlaceAtLoc(0, 0.5f, 0.5f, numFarGoldMines + cNumberNonSpectatorPlayers - 1);
 
-    ObjectDef objectDef7 = new ObjectDef("far spawn gold mines team 2");
-    objectDef7.AddItem("MineGold", 1, 1f);
-    objectDef7.SetMinDistance(XFractionToMeters(0f));
-    objectDef7.SetMaxDistance(XFractionToMeters(0.5f));
-    objectDef7.AddConstraint(farMinesAvoidEdge);
-    objectDef7.AddConstraint(farMinesAvoidHunt);
-    objectDef7.AddConstraint(farMinesAvoidTrees);
-    objectDef7.AddConstraint(mForestVsResources);
-    objectDef7.AddConstraint(farMinesPlayerArea2Constraint);
-    objectDef7.AddConstraint(farMinesAvoidGold);
-    objectDef7.AddConstraint(mAvoidForest);
-    objectDef7.PlaceAtLoc(0, 0.5f, 0.5f, numFarGoldMines + cNumberNonSpectatorPlayers - 1);
+    ObjectDef farGoldMinesTeam2 = new ObjectDef("far spawn gold mines team 2");
+    farGoldMinesTeam2.AddItem("MineGold", 1, 1f);
+    farGoldMinesTeam2.SetMinDistance(XFractionToMeters(0f));
+    farGoldMinesTeam2.SetMaxDistance(XFractionToMeters(0.5f));
+    farGoldMinesTeam2.AddConstraint(farMinesAvoidEdge);
+    farGoldMinesTeam2.AddConstraint(farMinesAvoidHunt);
+    farGoldMinesTeam2.AddConstraint(farMinesAvoidTrees);
+    farGoldMinesTeam2.AddConstraint(mForestVsResources);
+    farGoldMinesTeam2.AddConstraint(farMinesPlayerArea2Constraint);
+    farGoldMinesTeam2.AddConstraint(farMinesAvoidGold);
+    farGoldMinesTeam2.AddConstraint(mAvoidForest);
+    farGoldMinesTeam2.PlaceAtLoc(0, 0.5f, 0.5f, numFarGoldMines + cNumberNonSpectatorPlayers - 1);
 
-    ObjectDef objectDef8 = new ObjectDef("far spawn stone mines team 1");
-    objectDef8.AddItem("MineStone", 1, 1f);
-    objectDef8.SetMinDistance(XFractionToMeters(0f));
-    objectDef8.SetMaxDistance(XFractionToMeters(0.5f));
-    objectDef8.AddConstraint(farMinesAvoidEdge);
-    objectDef8.AddConstraint(farMinesAvoidHunt);
-    objectDef8.AddConstraint(farMinesAvoidTrees);
-    objectDef8.AddConstraint(farMinesPlayerArea1Constraint);
-    objectDef8.AddConstraint(mForestVsResources);
-    objectDef8.AddConstraint(farMinesAvoidStone);
-    objectDef8.AddConstraint(stoneAvoidGold);
-    objectDef8.AddConstraint(mAvoidForest);
-    objectDef8.PlaceAtLoc(0, 0.5f, 0.5f, numFarStoneMines + cNumberNonSpectatorPlayers - 1);
+    ObjectDef farStoneMinesTeam1 = new ObjectDef("far spawn stone mines team 1");
+    farStoneMinesTeam1.AddItem("MineStone", 1, 1f);
+    farStoneMinesTeam1.SetMinDistance(XFractionToMeters(0f));
+    farStoneMinesTeam1.SetMaxDistance(XFractionToMeters(0.5f));
+    farStoneMinesTeam1.AddConstraint(farMinesAvoidEdge);
+    farStoneMinesTeam1.AddConstraint(farMinesAvoidHunt);
+    farStoneMinesTeam1.AddConstraint(farMinesAvoidTrees);
+    farStoneMinesTeam1.AddConstraint(farMinesPlayerArea1Constraint);
+    farStoneMinesTeam1.AddConstraint(mForestVsResources);
+    farStoneMinesTeam1.AddConstraint(farMinesAvoidStone);
+    farStoneMinesTeam1.AddConstraint(stoneAvoidGold);
+    farStoneMinesTeam1.AddConstraint(mAvoidForest);
+    farStoneMinesTeam1.PlaceAtLoc(0, 0.5f, 0.5f, numFarStoneMines + cNumberNonSpectatorPlayers - 1);
 
-    ObjectDef objectDef9 = new ObjectDef("far spawn stone mines team 2");
-    objectDef9.AddItem("MineStone", 1, 1f);
-    objectDef9.SetMinDistance(XFractionToMeters(0f));
-    objectDef9.SetMaxDistance(XFractionToMeters(0.5f));
-    objectDef9.AddConstraint(farMinesAvoidEdge);
-    objectDef9.AddConstraint(farMinesAvoidHunt);
-    objectDef9.AddConstraint(farMinesAvoidTrees);
-    objectDef9.AddConstraint(farMinesPlayerArea2Constraint);
-    objectDef9.AddConstraint(mForestVsResources);
-    objectDef9.AddConstraint(farMinesAvoidStone);
-    objectDef9.AddConstraint(stoneAvoidGold);
-    objectDef9.AddConstraint(mAvoidForest);
-    objectDef9.PlaceAtLoc(0, 0.5f, 0.5f, numFarStoneMines + cNumberNonSpectatorPlayers - 1);
+    ObjectDef farStoneMinesTeam2 = new ObjectDef("far spawn stone mines team 2");
+    farStoneMinesTeam2.AddItem("MineStone", 1, 1f);
+    farStoneMinesTeam2.SetMinDistance(XFractionToMeters(0f));
+    farStoneMinesTeam2.SetMaxDistance(XFractionToMeters(0.5f));
+    farStoneMinesTeam2.AddConstraint(farMinesAvoidEdge);
+    farStoneMinesTeam2.AddConstraint(farMinesAvoidHunt);
+    farStoneMinesTeam2.AddConstraint(farMinesAvoidTrees);
+    farStoneMinesTeam2.AddConstraint(farMinesPlayerArea2Constraint);
+    farStoneMinesTeam2.AddConstraint(mForestVsResources);
+    farStoneMinesTeam2.AddConstraint(farMinesAvoidStone);
+    farStoneMinesTeam2.AddConstraint(stoneAvoidGold);
+    farStoneMinesTeam2.AddConstraint(mAvoidForest);
+    farStoneMinesTeam2.PlaceAtLoc(0, 0.5f, 0.5f, numFarStoneMines + cNumberNonSpectatorPlayers - 1);
 
     #endregion
 
