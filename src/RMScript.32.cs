@@ -324,6 +324,7 @@ public partial class RMScript : RandomMap
     closeBerryBushes.AddConstraint(berriesAvoidWater);
     closeBerryBushes.AddConstraint(berriesAvoidGold);
     closeBerryBushes.AddConstraint(berriesAvoidStone);
+    closeBerryBushes.PlacePerPlayer(false, 1);
     ObjectDef farBerryBushesTeam1 = new ObjectDef("far spawn berry bushes team 1");
     farBerryBushesTeam1.AddItem("BerryBush", 5, 3f);
     farBerryBushesTeam1.SetMinDistance(RandomMap.XFractionToMeters(0.0f));

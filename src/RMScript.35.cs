@@ -299,6 +299,7 @@ public partial class RMScript : RandomMap
 			closeBerryGroup.AddConstraint(duneVsObjects);
 			closeBerryGroup.AddConstraint(mPlayerConstraint);
 			closeBerryGroup.AddConstraint(mBerryVsForest);
+			closeBerryGroup.PlacePerPlayer(false, 1);
 
 			ObjectDef farBerryGroup = new ObjectDef("far spawn berry bushes team 1");
 			farBerryGroup.AddItem("BerryBush", 8, 3.0f);

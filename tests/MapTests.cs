@@ -45,9 +45,11 @@ public class MapTests {
 		// Coastal's straggler trees are a per-player row of the table, as on the other maps.
 		int oneVsOne = Host.Generate(Host.OneVsOne(), "Settings-MapTypeDropdown=1").Placements.Single(x => x.Name == "straggler tree").Count;
 		Assert.Equal(4 * oneVsOne, Host.Generate(Host.FourVsFour(), "Settings-MapTypeDropdown=1").Placements.Single(x => x.Name == "straggler tree").Count);
-		// Savannah gives every player its close berry bushes.
-		EngineRecord savannah = Host.Generate(Host.FourVsFour(), "Settings-MapTypeDropdown=25");
-		Assert.Equal(Enumerable.Range(1, 8), savannah.Placements.Where(x => x.Name == "close spawn berry bushes").Select(x => x.Player).OrderBy(p => p));
+		// Savannah, Bandit Hideout and Hill Fort give every player its close berry bushes.
+		foreach (int map in new[] { 25, 33, 36 }) {
+			EngineRecord record = Host.Generate(Host.FourVsFour(), "Settings-MapTypeDropdown=" + map);
+			Assert.Equal(Enumerable.Range(1, 8), record.Placements.Where(x => x.Name == "close spawn berry bushes").Select(x => x.Player).OrderBy(p => p));
+		}
 	}
 
 	[Fact]
