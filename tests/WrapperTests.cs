@@ -30,4 +30,12 @@ public class WrapperTests {
 			Assert.Contains(Convert.ToString(arg, CultureInfo.InvariantCulture), values);
 		}
 	}
+
+	[Fact]
+	public void DestroyAllUnitsDestroysTheUnitsAndNotTheBuildings() {
+		EngineHost.Setup(Host.OneVsOne());
+		TriggerRecord trigger = EngineHost.Record.Triggers[RandomMap.CreateTrigger("destroy")];
+		new RMScript().TriggerEffect_PlayerDestroyAllUnits(2);
+		Assert.Equal("Player Destroy All Units", Assert.Single(trigger.Effects).Name);
+	}
 }
